@@ -9,6 +9,7 @@ public class Data
     public static DataTypes.SheetQuote quote = new DataTypes.SheetQuote();
     public static DataTypes.SheetShareText shareText = new DataTypes.SheetShareText();
     public static DataTypes.SheetAchievement achievement = new DataTypes.SheetAchievement();
+    public static DataTypes.SheetCars Cars = new DataTypes.SheetCars();
 
     /// <summary>
     /// Calls onCallLoaded once all seven sheets report, whatever order they finish in. If any sheet

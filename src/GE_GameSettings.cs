@@ -228,9 +228,9 @@ public class GE_GameSettings  {
     }
 
     static public void registerAchievements () {
-        // The bound 39 is not taken from GameAchievementID, so it has to be kept in step with that
+        // The bound 40 is not taken from GameAchievementID, so it has to be kept in step with that
         // enum's size.
-        for ( int i = 0; i < 39; i++ ) {
+        for ( int i = 0; i < 40; i++ ) {
             Debug.Log( "registering achievements: " + ((GameAchievementID)i).ToString() );
             GameCenterManager.RegisterAchievement( ((GameAchievementID)i).ToString() );
         }

@@ -58,14 +58,15 @@ public class MGLocalStorage
     	// Only logs. The method goes on with slot -1.
     	if(_saveSlot == -1) Debug.LogError("> no save slot set");
 
-    	// This reads the "slotEntryKeys" list, but the add*Entry methods write their keys to
-    	// "floatKeys", "intKeys" and "stringKeys".
-    	string entries = getString("slotEntryKeys");
+    	// The slot's keys are the ones the add*Entry methods list under "floatKeys", "intKeys" and
+    	// "stringKeys".
+    	string entries = getString("floatKeys") + "," + getString("intKeys") + "," + getString("stringKeys");
     	string[] splitValue = entries.Split(',');
     	for(int i = 0; i < splitValue.Length; i++) 
     	{
 			if(splitValue[i] != "slotEntryKeys") PlayerPrefs.DeleteKey(_saveSlot.ToString() + splitValue[i]);
     	}
+    	setSaveSlot(_saveSlot); // drops the cached values of the deleted keys
     	
     	// These lists are blanked through setString, which adds each list key to "stringKeys"
     	// again and keeps it cached.

@@ -30,7 +30,7 @@ public class UI_Screen_FacebookUnlock : UI_Screen_Thumbdrift_Base
         base.createScreenArrangement();
 
         //create back button as we will go 1 step up from loading screen, not main menu.
-        createBackBtn(false);
+        createBackBtn();
 
         MGBaseObject obj = createSprite("gLogoFB");
         obj.GetComponent<MeshRenderer>().material.color = facebookColor;

@@ -1,0 +1,47 @@
+/// <summary>
+/// The achievements registered with the game service, one per achievement name of GPGIDS and in
+/// the same order. GE_GameSettings.registerAchievements walks members 0 to 39 by number.
+/// </summary>
+public enum GameAchievementID
+{
+	achievement_a_nickel_for_your_troubles,
+	achievement_coins_galore,
+	achievement_too_drift_too_furious,
+	achievement_going_to_need_a_bigger_garage,
+	achievement_pay_day,
+	achievement_free_stuff,
+	achievement_crash_test_dummy,
+	achievement_mission_possible,
+	achievement_we_came_here_to_drift,
+	achievement_mission_complete,
+	achievement_its_over_9000,
+	achievement_youve_come_a_long_way_baby,
+	achievement_frosty,
+	achievement_moneybags,
+	achievement_a_hard_weeks_work,
+	achievement_bleeding_thumb,
+	achievement_roll_em,
+	achievement_forever_driftin,
+	achievement_on_the_grid,
+	achievement_selfie,
+	achievement_coin_avoider,
+	achievement_new_car_smell,
+	achievement_insurance_company_hates_you,
+	achievement_going_the_distance,
+	achievement_big_bucks,
+	achievement_pocket_money,
+	achievement_x20,
+	achievement_rocky,
+	achievement_they_see_me_rollin,
+	achievement_look_out_here_you_come,
+	achievement_milky,
+	achievement_i_drift_therefore_i_am,
+	achievement_nouveau_riche,
+	achievement_vrroooom,
+	achievement_just_getting_started,
+	achievement_3l1t3_dr1f7er,
+	achievement_gotta_catch_em_all,
+	achievement_nothins_gonna_stop_you_now,
+	achievement_cha_ching,
+	achievement_learners_permit
+}

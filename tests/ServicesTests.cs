@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Issue 6: the services behind the game, reached through the game's own code.
+/// </summary>
+public class ServicesTests
+{
+	// ---- MGServerData
+
+	static string Serve(string body, out HttpListener listener)
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+
+		string url = "http://127.0.0.1:" + port + "/serverdata.txt";
+		HttpListener l = new HttpListener();
+		l.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		l.Start();
+		new Thread(() => {
+			try
+			{
+				HttpListenerContext c = l.GetContext();
+				byte[] b = Encoding.UTF8.GetBytes(body);
+				c.Response.OutputStream.Write(b, 0, b.Length);
+				c.Response.Close();
+			}
+			catch (Exception) { }
+		}) { IsBackground = true }.Start();
+		listener = l;
+		return url;
+	}
+
+	static WWW Load(string url)
+	{
+		WWW finished = null;
+		Action<WWW> done = w => finished = w;
+		MGServerData.LoadFinished += done;
+		try
+		{
+			new GameObject("MGServerData").AddComponent<MGServerData>().loadData(url);
+			for (int i = 0; i < 600 && finished == null; i++)
+			{
+				EngineLoop.Step(1);
+				if (finished == null) Thread.Sleep(5);
+			}
+		}
+		finally { MGServerData.LoadFinished -= done; }
+		Assert.NotNull(finished);
+		return finished;
+	}
+
+	[Fact]
+	public void ServerData_LoadsServedFile_ThenAFailedLoadFallsBackToStorage()
+	{
+		Harness.Boot();
+		MGServerData.omitKeysFromLocalStorage.Add("secret");
+		HttpListener listener;
+		try
+		{
+			string url = Serve("coins:25\nratio:1.5\nmotd:hello\nsecret:7\nbroken\n", out listener);
+			WWW w = Load(url);
+			listener.Stop();
+			Assert.Null(w.error);
+
+			MGServerData sd = MGServerData.instance;
+			Assert.Equal(25, sd.getInt("coins"));
+			Assert.Equal(25f, sd.getFloat("coins"));
+			Assert.Equal("25", sd.getString("coins"));
+			Assert.Equal(1.5f, sd.getFloat("ratio"));
+			Assert.Equal(-1, sd.getInt("ratio", -1));
+			Assert.Equal("hello", sd.getString("motd"));
+			Assert.Equal(7, sd.getInt("secret"));
+			Assert.Equal("none", sd.getString("missing", "none"));
+
+			// Everything but the omitted key was kept in storage.
+			Assert.Equal(25, MGLocalStorage.getInt("coins"));
+			Assert.Equal("hello", MGLocalStorage.getString("motd"));
+			Assert.Equal(-1, MGLocalStorage.getInt("secret", -1));
+
+			// The next start cannot reach the server: reads come from the stored copy.
+			Harness.Restart();
+			string missing = "file://" + Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+			Assert.NotNull(Load(missing).error);
+			sd = MGServerData.instance;
+			Assert.Equal(25, sd.getInt("coins"));
+			Assert.Equal(1.5f, sd.getFloat("ratio"));
+			Assert.Equal("hello", sd.getString("motd"));
+			Assert.Equal(3, sd.getInt("secret", 3));
+		}
+		finally { MGServerData.omitKeysFromLocalStorage.Remove("secret"); }
+	}
+
+	[Theory]
+	[InlineData("1.2.10", "1.2.9", false, true)]
+	[InlineData("1.2.9", "1.2.10", false, false)]
+	[InlineData("1.2", "1.2.0", false, true)]
+	[InlineData("1.2", "1.2.1", false, false)]
+	[InlineData("1.2.3", "1.2.3.99", true, true)]
+	[InlineData("1.2.3", "1.2.4.0", true, false)]
+	[InlineData(".5", "0.5", false, true)]
+	[InlineData("1.4.0", "", false, true)]
+	public void ServerData_VersionComparison(string app, string other, bool noBuild, bool newerOrEqual)
+	{
+		Assert.Equal(newerOrEqual, MGServerData.IsVersionNewerOrEqual(app, other, noBuild));
+	}
+
+	// ---- game service
+
+	[Fact]
+	public void Achievements_FromGameSettings_ReachTheGameService()
+	{
+		Harness.Boot();
+		GameCenterManager.Clear();
+
+		GE_GameSettings.registerAchievements();
+		Assert.Equal(Enum.GetValues(typeof(GameAchievementID)).Length, GameCenterManager.RegisteredAchievements.Count);
+
+		GE_GameSettings.addToTotalDistance(13370);
+		Assert.Equal(100f, GameCenterManager.Achievements[Data.achievement.total_1337.androidID]);
+		Assert.False(GameCenterManager.Achievements.ContainsKey(Data.achievement.total_5000.androidID));
+
+		for (int i = 0; i < 4; i++) GE_GameSettings.addToDrySpell(1);
+		Assert.False(GameCenterManager.Achievements.ContainsKey(Data.achievement.no_coins.androidID));
+		GE_GameSettings.addToDrySpell(1);
+		Assert.True(GameCenterManager.Achievements.ContainsKey(Data.achievement.no_coins.androidID));
+
+		// Nothing reaches the service without a signed-in player.
+		GameCenterManager.IsPlayerAuthenticated = false;
+		GE_GameSettings.addToTotalDistance(50000);
+		Assert.False(GameCenterManager.Achievements.ContainsKey(Data.achievement.total_5000.androidID));
+		GameCenterManager.IsPlayerAuthenticated = true;
+	}
+
+	[Fact]
+	public void LeaderboardBests_ReachLevelSelectScoreFields()
+	{
+		Harness.Boot();
+		GameCenterManager.Clear();
+		string gym = Data.leaderboard.best_gym;
+		GameCenterManager.Scores.Add(new GameCenterManager.Score { leaderboardId = gym, player = "Oldtimer", value = 98765, date = DateTime.Now.AddDays(-2) });
+		GameCenterManager.ReportScore(4321, gym, "Todayer");
+		GameCenterManager.ReportScore(99, Data.leaderboard.best_forest, "Elsewhere");
+		foreach (string car in GE_Assets.instance.loadedCars.Keys) { GE_GameSettings.selectedCar = car; break; }
+
+		MGMenuSystem.instance.openUIScreen<UI_Screen_LevelSelect>();
+		Program.Wait(1f);
+
+		Assert.Equal(98765, MGGameServices.GetAllTimeBest(gym));
+		Assert.Equal("Todayer", MGGameServices.GetDailyBestPlayer(gym));
+		string shown = Program.Describe();
+		Assert.Contains("Oldtimer", shown);
+		Assert.Contains("98,765", shown);
+		Assert.Contains("Todayer", shown);
+		Assert.Contains("4,321", shown);
+	}
+
+	// ---- notifications
+
+	[Fact]
+	public void FreeCarNotification_ScheduledOnlyWhileLockedCarsRemainAndCountdownRuns()
+	{
+		Harness.Boot();
+		LocalNotifications.Clear();
+
+		GE_GameSettings.SetNotificationFreebie();
+		LocalNotifications.Notification n = Assert.Single(LocalNotifications.Scheduled);
+		Assert.Equal(GE_CopyDeck.FreeCar, n.title);
+		Assert.InRange((n.fireTime - DateTime.Now).TotalMinutes, 4.5, 5.01);
+
+		// Scheduling again replaces the earlier one.
+		GE_GameSettings.SetNotificationFreebie();
+		Assert.Single(LocalNotifications.Scheduled);
+
+		// The countdown has run out by the next start: nothing is scheduled.
+		MGLocalStorage.setString("lastFreebieDate", DateTime.Now.AddHours(-1).ToString());
+		Harness.Restart();
+		LocalNotifications.Clear();
+		GE_GameSettings.SetNotificationFreebie();
+		Assert.Empty(LocalNotifications.Scheduled);
+
+		// No locked free car left: nothing is scheduled even with a countdown running.
+		GE_GameSettings.claimFreebie();
+		foreach (DataTypes.Cars car in Data.Cars) GE_GameSettings.unlockCar(car.DataID);
+		GE_GameSettings.SetNotificationFreebie();
+		Assert.Empty(LocalNotifications.Scheduled);
+	}
+
+	[Fact]
+	public void FreeCarNotification_NotScheduledWhenThePlayerDeniedThem()
+	{
+		Harness.Boot();
+		LocalNotifications.Clear();
+		LocalNotifications.PlayerAllows = false;
+
+		GE_GameSettings.SetNotificationFreebie();
+		Assert.Empty(LocalNotifications.Scheduled);
+		Assert.True(MGNotifications.deniedNotifications);
+		LocalNotifications.Clear();
+	}
+
+	// ---- sharing
+
+	[Fact]
+	public void Share_RaisesShareComplete()
+	{
+		Harness.Boot();
+		int completed = 0;
+		Action done = () => completed++;
+		MGSocial.ShareComplete += done;
+		try
+		{
+			MGSocial.ShareImage("I drifted 120", new Texture2D(16, 16));
+		}
+		finally { MGSocial.ShareComplete -= done; }
+
+		Assert.Equal(1, completed);
+		Assert.Equal(GE_CopyDeck.Share, AndroidSocialGate.LastCaption);
+		Assert.Equal("I drifted 120", AndroidSocialGate.LastMessage);
+	}
+
+	// ---- rewarded video
+
+	static List<string> WatchAdEvents()
+	{
+		List<string> events = new List<string>();
+		GE_Advertising.OnRewardAdOpened += () => events.Add("opened");
+		GE_Advertising.OnRewardAdRewarded += () => events.Add("rewarded");
+		GE_Advertising.OnRewardAdFinished += () => events.Add("finished");
+		return events;
+	}
+
+	[Fact]
+	public void RewardedVideo_WatchedToTheEnd_KeepsTheDoubling()
+	{
+		Harness.Boot();
+		List<string> events = WatchAdEvents();
+		UI_Screen_FullScreenAd.followUpScreen = typeof(UI_Screen_MainMenu);
+		GE_GameEngine.instance.coinMultiplier = 2;
+
+		MGMenuSystem.instance.openUIScreen<UI_Screen_FullScreenAd>();
+		Program.Wait(1f);
+		Assert.Equal(new[] { "opened" }, events);
+		Assert.IsType<UI_Screen_FullScreenAd>(Harness.Screen);
+
+		Program.Wait(AdNetwork.VideoSeconds);
+		Assert.Equal(new[] { "opened", "rewarded", "finished" }, events);
+		Assert.IsType<UI_Screen_MainMenu>(Harness.Screen);
+		Assert.Equal(2, GE_GameEngine.instance.coinMultiplier);
+	}
+
+	[Fact]
+	public void RewardedVideo_NoVideo_RaisesNothingAndDropsTheDoubling()
+	{
+		Harness.Boot();
+		List<string> events = WatchAdEvents();
+		AdNetwork.NoVideo = true;
+		UI_Screen_FullScreenAd.followUpScreen = typeof(UI_Screen_MainMenu);
+		GE_GameEngine.instance.coinMultiplier = 2;
+
+		MGMenuSystem.instance.openUIScreen<UI_Screen_FullScreenAd>();
+		Program.Wait(30f);
+		Assert.IsType<UI_Screen_FullScreenAd>(Harness.Screen);
+		Program.Wait(2f);
+
+		Assert.Empty(events);
+		Assert.IsType<UI_Screen_MainMenu>(Harness.Screen);
+		Assert.Equal(1, GE_GameEngine.instance.coinMultiplier);
+	}
+
+	// ---- analytics
+
+	[Fact]
+	public void SkippingAMission_SendsItsNumberToAnalytics()
+	{
+		Harness.Boot();
+		int mission = GE_GameSettings.getMissionNum();
+
+		GE_GameSettings.skipMission();
+
+		AnalyticsService.Event e = AnalyticsService.LastEvents[AnalyticsService.LastEvents.Count - 1];
+		Assert.Equal("SkipMission", e.name);
+		Assert.Equal(mission, e.values["mission"]);
+		Assert.Equal(mission + 1, GE_GameSettings.getMissionNum());
+	}
+}
