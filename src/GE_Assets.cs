@@ -84,7 +84,7 @@ public class GE_Assets : MonoBehaviour {
 			GE_PlayerCar car = carObj.AddComponent<GE_PlayerCar>();
 			car.carDataID = row.DataID;
 			car.carDisplayName = row.nameSpreadsheet;
-			car.includeInBuild = true;
+			car.includeInBuild = true;		// only cars of this version get a template
 			car.sponsorUnlockCode = row.secretUnlockCode;
 			car.basePivot = pivot;
 

@@ -61,6 +61,9 @@ public class GE_Main : MonoBehaviour {
 			DTranslation.eLanguage storedLanguage = GE_GameSettings.chosenLanguage;
 		}
 
+		// The sheets refresh from the sheet server; the built-in rows serve until they arrive.
+		Data.Reload( null );
+
 		GE_GameSettings.timesOpenedGame++;
 		GE_GameSettings.init();
 		GE_GameSettings.registerAchievements();
@@ -103,6 +106,13 @@ public class GE_Main : MonoBehaviour {
 			checkinUpdateSequenceEnabled = false;
 			GE_GameSettings.giveDailyReward( GE_GameSettings.GetDaysSinceLastPlayed() );
 		}
+	}
+
+	/// <summary>
+	/// Leaving the game schedules the free-car notification.
+	/// </summary>
+	void OnApplicationQuit () {
+		GE_GameSettings.SetNotificationFreebie();
 	}
 
 	/// <summary>

@@ -472,7 +472,7 @@ public class UI_Screen_Replay : UI_Screen_Thumbdrift_Base
 
 		if(_cameraDrag){
 			_doAutoOrbit = false;
-			MGLocalStorage.getFloat("didAutoShareOrbit", 1.0f);
+			MGLocalStorage.setFloat("didAutoShareOrbit", 1.0f);
 
 			// Any manual orbit stops the automatic slow orbit for the rest of this screen.
 			GE_GameEngine.instance.replayOrbitAdjustTarget += tVec.x * 0.001f;

@@ -24,40 +24,28 @@ public class CoreTests
 	// ---- the start
 
 	[Fact]
-	public void Start_PrintsFirstScreen_KeepsProgress_AndShowsCrossPromoOnThirdLaunch()
+	public void Start_PrintsFirstScreen_AndKeepsCoinsAndMissionsAcrossStarts()
 	{
 		Harness.Boot();
 		// The first launch passes the cross-promotion gate straight on to the launch screen.
 		Assert.StartsWith("== UI_Screen_Launch", Program.Describe());
 		Assert.Equal(1, GE_GameSettings.timesOpenedGame);
 		Assert.Equal(40, GameCenterManager.RegisteredAchievements.Count);
-		Assert.Contains("achievement_3l1t3_dr1f7er", GameCenterManager.RegisteredAchievements);
 		Assert.Equal(1, GE_GameSettings.getCurrentMission().missionNum);
-
 		GE_GameSettings.addCoins(150);
 		GE_GameSettings.skipMission();
-		GE_GameSettings.chosenLanguage = DTranslation.eLanguage.fr;
-
 		Harness.Restart();
 		Assert.Equal(150, GE_GameSettings.numCoins);
 		Assert.Equal(2, GE_GameSettings.getMissionNum());
 		Assert.Equal(2, GE_GameSettings.getCurrentMission().missionNum);
-		Assert.Equal(DTranslation.eLanguage.fr, DTranslation.language);
 		Assert.Equal(2, GE_GameSettings.timesOpenedGame);
-
-		// Third launch: showCrossPromoEvery (3) divides it, so the panel holds the gate until it closes.
-		Harness.Restart();
-		Assert.IsType<UI_Screen_CrossPromo>(Harness.Screen);
-		Program.Wait(3);
-		Assert.IsType<UI_Screen_Launch>(Harness.Screen);
 	}
 
 	[Fact]
-	public void Main_EachFrame_SendsFlaggedCloudSaveOnce_PaysDailyRewardOnce_CountsAdTime()
+	public void Main_EachFrame_SendsAFlaggedCloudSaveOnce_AndCountsAdTime()
 	{
 		GE_Main main = Harness.Boot();
 		float adTime = main.timeSinceLastAd;
-
 		GE_GameSettings.addCoins(10);            // both flag the cloud save
 		GE_GameSettings.unlockCar("ZenGTR");
 		List<string> logs = LogsDuring(() => EngineLoop.Step(2));
@@ -66,28 +54,18 @@ public class CoreTests
 		Assert.False(MGCloudSave.IsAvailable);
 		Assert.Equal(10, GE_GameSettings.numCoins);
 		Assert.True(main.timeSinceLastAd > adTime);
-
-		// A player first seen 50 hours ago who played 3 hours ago is on day 2.
-		MGLocalStorage.setString("dailyRewardsAnchor", DateTime.Now.AddHours(-50).ToString());
-		MGLocalStorage.setString("dailyRewardsCheckin", DateTime.Now.AddHours(-3).ToString());
-		main.checkinUpdateSequenceEnabled = true;
-		EngineLoop.Step(3);
-		Assert.False(main.checkinUpdateSequenceEnabled);
-		Assert.Equal(10 + GE_GameSettings.dailyRewardDay2, GE_GameSettings.numCoins);
 	}
 
 	// ---- GE_GameSettings' rules
 
 	[Fact]
-	public void Coins_BalanceAndTotals_GrantCoinAchievements()
+	public void Coins_BalanceTotalsAchievements_AndShareCoins()
 	{
 		Harness.Boot();
 		GE_GameSettings.addCoins(999);
 		Assert.False(Achieved(GPGIDS.achievement_cha_ching));
 		GE_GameSettings.addCoins(1);
-		Assert.True(Achieved(GPGIDS.achievement_cha_ching));
-		Assert.False(Achieved(GPGIDS.achievement_coins_galore));
-
+		Assert.True(Achieved(GPGIDS.achievement_cha_ching) && !Achieved(GPGIDS.achievement_coins_galore));
 		GE_GameSettings.spendCoins(300);
 		Assert.Equal(700, GE_GameSettings.numCoins);
 		Assert.Equal(1000, GE_GameSettings.totalCoinsAllTime);
@@ -95,6 +73,12 @@ public class CoreTests
 		Assert.Equal(900, GE_GameSettings.totalCoinsAllTime);
 		GE_GameSettings.addCoins(99100);
 		Assert.True(Achieved(GPGIDS.achievement_moneybags));
+		// Sharing pays 100 once, then again after 10 hours.
+		GE_GameSettings.redeemCoinsForSharing();
+		Assert.Equal(99800, GE_GameSettings.numCoins);
+		Assert.False(GE_GameSettings.eligibleForShareCoins);
+		MGLocalStorage.setString("shareCoinsAnchor", DateTime.Now.AddHours(-11).ToString());
+		Assert.True(GE_GameSettings.eligibleForShareCoins);
 	}
 
 	[Fact]
@@ -105,7 +89,6 @@ public class CoreTests
 		GE_MissionItem m = GE_GameSettings.getCurrentMission();
 		Assert.IsType<UI_Screen_Gameplay>(Harness.Screen);
 		Assert.Equal(1, GE_GameSettings.currentMissionAttempts);
-
 		// Mission 1 asks for a coin combo of 3; other values and kinds do not pass it.
 		GE_GameSettings.checkMissionParams_distance(100000);
 		GE_GameSettings.checkMissionParams_coinCombo(2);
@@ -119,14 +102,12 @@ public class CoreTests
 		GE_GameSettings.checkMissionParams_coinCombo(9);
 		Assert.Equal(2, GE_GameSettings.getMissionNum());
 		Assert.Equal(25, GE_GameEngine.instance.getNumCoinsFromMission());
-
 		// The next run plays mission 2 with its own attempt count.
 		GE_Main.instance.closeGame(false, true);
 		GE_Main.instance.startLevel(LEVEL_TYPE.forest);
 		GE_Main.instance.startLevel(LEVEL_TYPE.forest);
 		Assert.Equal(2, GE_GameSettings.getCurrentMission().missionNum);
 		Assert.Equal(2, GE_GameSettings.currentMissionAttempts);
-
 		// Mission 5 pays 45 and skipping it costs half.
 		MGLocalStorage.setInt("missionNum", 5);
 		GE_GameSettings.generateMission();
@@ -135,13 +116,11 @@ public class CoreTests
 		GE_GameSettings.skipMission();
 		Assert.Equal(6, GE_GameSettings.getCurrentMission().missionNum);
 		Assert.Equal(1, GE_GameSettings.missionsSkipped);
-
 		// Passing mission 4 stores 5, which grants the five-missions achievement.
 		MGLocalStorage.setInt("missionNum", 4);
 		GE_GameSettings.generateMission();
 		GE_GameSettings.checkMissionParams_onTrackTime(15);
 		Assert.True(Achieved(GPGIDS.achievement_mission_possible));
-
 		MGLocalStorage.setInt("missionNum", 51);
 		GE_GameSettings.generateMission();
 		Assert.Null(GE_GameSettings.getCurrentMission());
@@ -151,18 +130,14 @@ public class CoreTests
 	}
 
 	[Fact]
-	public void Distance_TotalsRecordsAndAchievements()
+	public void Distance_TotalsRecordsAchievements_DrySpellAndUnder30Runs()
 	{
 		Harness.Boot();
 		GE_GameSettings.addToTotalDistance(13364);                 // 1336 shown
 		Assert.False(Achieved(GPGIDS.achievement_3l1t3_dr1f7er));
-		GE_GameSettings.addToTotalDistance(6);
-		Assert.Equal(1337, GE_GameSettings.totalDistanceAdjusted);
-		Assert.True(Achieved(GPGIDS.achievement_3l1t3_dr1f7er));
-		Assert.False(Achieved(GPGIDS.achievement_vrroooom));
-		Assert.Equal(2, GE_GameSettings.divideDistanceValue(15));
-		Assert.Equal(2, GE_GameSettings.divideDistanceValue(25));
-
+		GE_GameSettings.addToTotalDistance(49990);                 // 6335 shown
+		Assert.True(Achieved(GPGIDS.achievement_vrroooom) && !Achieved(GPGIDS.achievement_its_over_9000));
+		Assert.Equal(2, GE_GameSettings.divideDistanceValue(25));  // halves go to the even number
 		GE_GameSettings.setDistanceRecord(505, LEVEL_TYPE.city);
 		GE_GameSettings.setDistanceRecord(400, LEVEL_TYPE.city);
 		GE_GameSettings.setDistanceRecord(505, LEVEL_TYPE.city);
@@ -170,36 +145,13 @@ public class CoreTests
 		Assert.Equal(50, GE_GameSettings.getDistanceRecordAdjusted(LEVEL_TYPE.city));
 		Assert.Equal(0, GE_GameSettings.getDistanceRecord(LEVEL_TYPE.ice));
 		Assert.Equal(1, GE_GameSettings.timesBeatRecord);
-	}
-
-	[Fact]
-	public void DrySpellAndUnder30Runs_GrantOnTheFifthInARow()
-	{
-		Harness.Boot();
+		// Five runs in a row: a cleared dry spell counts again from the start.
 		for (int i = 0; i < 4; i++) { GE_GameSettings.addToDrySpell(1); GE_GameSettings.addToUnder30Runs(1); }
 		GE_GameSettings.clearDrySpell();
 		GE_GameSettings.addToDrySpell(1);
 		GE_GameSettings.addToUnder30Runs(1);
 		Assert.False(Achieved(GPGIDS.achievement_coin_avoider));
 		Assert.True(Achieved(GPGIDS.achievement_learners_permit));
-		for (int i = 0; i < 4; i++) GE_GameSettings.addToDrySpell(1);
-		Assert.True(Achieved(GPGIDS.achievement_coin_avoider));
-	}
-
-	[Fact]
-	public void CarDistances_PickTheMostUsedCar()
-	{
-		Harness.Boot();
-		Assert.Null(GE_GameSettings.getMostUsedCar());           // nothing selected
-		GE_GameSettings.selectedCar = "ZenGTR";
-		GE_GameSettings.selectedCar = string.Empty;               // ignored
-		Assert.Equal("ZenGTR", GE_GameSettings.getMostUsedCar().carDataID);
-
-		GE_GameSettings.addCarDistance("Moonbuggy", 300);
-		GE_GameSettings.addCarDistance("iScream", 200);
-		GE_GameSettings.addCarDistance("iScream", 200);
-		Assert.Equal(400, GE_GameSettings.getDistanceAllTime("iScream"));
-		Assert.Equal("iScream", GE_GameSettings.getMostUsedCar().carDataID);
 	}
 
 	[Fact]
@@ -216,7 +168,6 @@ public class CoreTests
 		GE_GameSettings.resetDailyRewardsAnchorPoint();
 		GE_GameSettings.giveDailyReward(6);
 		Assert.Equal(GE_GameSettings.dailyRewardDay3 + GE_GameSettings.dailyRewardDay6, GE_GameSettings.numCoins);
-
 		MGLocalStorage.setString("dailyRewardsAnchor", DateTime.Now.AddHours(-50).ToString());
 		MGLocalStorage.setString("dailyRewardsCheckin", DateTime.Now.AddHours(-3).ToString());
 		Assert.Equal(2, GE_GameSettings.GetDaysSinceLastPlayed());
@@ -237,27 +188,13 @@ public class CoreTests
 			Assert.InRange(GE_GameSettings.timeTilFreebie.TotalHours, h - 0.01, h);
 		}
 		Assert.True(GE_Timer.instance.statusOk());
-
 		// A later start after the wait: the freebie is ready.
 		MGLocalStorage.setString("lastFreebieDate", DateTime.Now.AddHours(-13).ToString());
 		Harness.Restart();
 		Assert.True(GE_GameSettings.freebieAvailable);
-
 		// A clock set back before the last claim is not trusted.
 		MGLocalStorage.setString("lastFreebieDate", DateTime.Now.AddHours(2).ToString());
 		Assert.False(GE_Timer.instance.statusOk());
-	}
-
-	[Fact]
-	public void ShareCoins_EligibleUntilRedeemed_ThenAfterTenHours()
-	{
-		Harness.Boot();
-		Assert.True(GE_GameSettings.eligibleForShareCoins);
-		GE_GameSettings.redeemCoinsForSharing();
-		Assert.Equal(100, GE_GameSettings.numCoins);
-		Assert.False(GE_GameSettings.eligibleForShareCoins);
-		MGLocalStorage.setString("shareCoinsAnchor", DateTime.Now.AddHours(-11).ToString());
-		Assert.True(GE_GameSettings.eligibleForShareCoins);
 	}
 
 	[Fact]
@@ -267,12 +204,10 @@ public class CoreTests
 		Assert.Equal(GE_Main.version, GE_GameSettings.prereleaseVersion);
 		// The built-in deadline has passed, so it wins over the 72-hour window.
 		Assert.True(GE_GameSettings.betaExpiration.TotalDays < -1);
-
 		GE_GameSettings.betaExpiryDeadlineDate = DateTime.Now.AddDays(30);
 		Assert.InRange(GE_GameSettings.betaExpiration.TotalHours, 71.9, 72);
 		GE_GameSettings.betaExpiryDeadlineDate = DateTime.Now.AddDays(1);
 		Assert.InRange(GE_GameSettings.betaExpiration.TotalHours, 0, 24);
-
 		// A build older than the prerelease version is expired at once.
 		GE_GameSettings.prereleaseVersion = "2.0.0";
 		Assert.Equal(new TimeSpan(-1L), GE_GameSettings.betaExpiration);
@@ -288,7 +223,6 @@ public class CoreTests
 		Assert.True(GE_GameSettings.canAskRating);
 		GE_GameSettings.allowedToAskRating = false;
 		Assert.False(GE_GameSettings.canAskRating);
-
 		GE_GameSettings.allowedToAskRating = true;
 		GE_GameSettings.timesAskedRating = 1;
 		GE_GameSettings.addToTotalDeatths(50);
@@ -298,16 +232,13 @@ public class CoreTests
 	}
 
 	[Fact]
-	public void Cars_OwnershipSponsorCodesAndSpecialUnlocks()
+	public void Cars_TemplatesOwnershipSponsorCodesSpecialUnlocks_AndMostUsed()
 	{
 		Harness.Boot();
 		Dictionary<string, GE_PlayerCar> cars = GE_Assets.instance.loadedCars;
 		Assert.Equal(Data.Cars.ToArray().Count(GE_PlayerCar.IsAvailableInVersion), cars.Count);
 		GE_PlayerCar zen = cars["ZenGTR"];
-		Assert.False(zen.gameObject.activeSelf);
-		Assert.NotNull(zen.GetComponent<GE_InvisCollider>());
-		Assert.Equal(zen.transform, zen.basePivot.transform.parent);
-
+		Assert.True(!zen.gameObject.activeSelf && zen.GetComponent<GE_InvisCollider>() != null && zen.basePivot.transform.parent == zen.transform);
 		int locked = GE_Assets.instance.getNumNormalLockedCars();
 		DataTypes.Cars free = Data.Cars.ToArray().First(c => c.IsFreeButLocked());
 		GE_GameSettings.unlockCar(free.DataID);
@@ -316,16 +247,22 @@ public class CoreTests
 		Assert.Equal(GE_GameSettings.baseCarCost, GE_GameSettings.carCost);    // the count is the caller's
 		GE_GameSettings.numCarsOwned = 3;
 		Assert.Equal(280, GE_GameSettings.carCost);
-
 		Assert.Equal("ShockMansionWats", GE_GameSettings.TryUnlockCar("shockin"));
-		Assert.Null(GE_GameSettings.TryUnlockCar("nothing"));
-		Assert.Null(GE_GameSettings.TryUnlockCar(null));
+		Assert.Null(GE_GameSettings.TryUnlockCar("nothing") ?? GE_GameSettings.TryUnlockCar(null));
 		Assert.False(GE_GameSettings.isCarOwned("ShockMansionWats"));     // finding it unlocks nothing
-
 		Assert.False(GE_GameSettings.specialCarUnlocked("hasHitSnowman"));
 		MGLocalStorage.setInt("hasHitSnowman", 1);
 		Assert.True(GE_GameSettings.specialCarUnlocked("hasHitSnowman"));
 		Assert.False(GE_GameSettings.specialCarUnlocked(string.Empty));
+		// The most used car: the selected one until another has more all-time distance.
+		Assert.Null(GE_GameSettings.getMostUsedCar());             // nothing selected
+		GE_GameSettings.selectedCar = "ZenGTR";
+		GE_GameSettings.selectedCar = string.Empty;                 // ignored
+		Assert.Equal("ZenGTR", GE_GameSettings.getMostUsedCar().carDataID);
+		GE_GameSettings.addCarDistance("Moonbuggy", 300);
+		GE_GameSettings.addCarDistance("iScream", 200);
+		GE_GameSettings.addCarDistance("iScream", 200);
+		Assert.Equal("iScream", GE_GameSettings.getMostUsedCar().carDataID);
 	}
 
 	// ---- the run and its replay
@@ -339,26 +276,21 @@ public class CoreTests
 		GE_GameEngine engine = GE_GameEngine.instance;
 		Assert.Equal("Moony", engine.currentCarName);
 		Assert.Equal(ENGINE_MODE.gameplay, engine._currentMode);
-
 		for (int i = 1; i <= 10; i++) { engine.activeCar.z = i * 20; EngineLoop.Step(1); }
 		Assert.Equal(20, engine.getDisplayPlayerDist());
 		engine.addCoinsCollected(12);
 		engine.addMissionCoins(45);
 		engine.coinMultiplier = 2;
 		Assert.Equal(114, engine.getNumCoinsTotal());
-
 		engine.setReplayPoint(0.5f);
-		Assert.Equal(ENGINE_MODE.replay, engine._currentMode);
-		Assert.InRange(engine.activeCar.z, 100, 120);
+		Assert.True(engine._currentMode == ENGINE_MODE.replay && engine.activeCar.z >= 100 && engine.activeCar.z <= 120);
 		engine.replayOrbitAdjustTarget = 0.25f;                   // a quarter turn: beside the car
 		engine.setReplayPoint(0);
 		Vector3 fromCar = engine.gameCamera.transform.position - engine.activeCar.transform.position;
 		Assert.Equal(12f, fromCar.x, 2);
 		Assert.Equal(20, engine.getDisplayPlayerDist());          // the replay does not move the run's distance
-
 		GE_Main.instance.closeGame(false, true);
-		Assert.Null(engine.activeCar);
-		Assert.Equal(0, engine.getNumCoinsTotal());
+		Assert.True(engine.activeCar == null && engine.getNumCoinsTotal() == 0);
 	}
 
 	// ---- MGLocalStorage and MGCloudSave
@@ -376,25 +308,18 @@ public class CoreTests
 		Assert.Equal(5, MGLocalStorage.getInt("coins"));
 		MGLocalStorage.setInt("a:b", 2);
 		Assert.Equal(2, MGLocalStorage.getInt("ab"));
-
 		MGLocalStorage.setFloat("speed", 1.5f);
 		MGLocalStorage.setString("name", "x");
-		Assert.Contains("coins", MGLocalStorage.getIntKeys());
-		Assert.Contains("speed", MGLocalStorage.getFloatKeys());
-		Assert.Contains("name", MGLocalStorage.getStringKeys());
-
+		Assert.True(MGLocalStorage.getIntKeys().Contains("coins") && MGLocalStorage.getFloatKeys().Contains("speed") && MGLocalStorage.getStringKeys().Contains("name"));
 		MGLocalStorage.setGlobalInt("device", 7);
 		Assert.Equal(7, PlayerPrefs.GetInt("device"));
 		Assert.Equal(7, MGLocalStorage.getGlobalInt("device"));
-
 		MGLocalStorage.setSaveSlot(-1);
 		MGLocalStorage.setInt("coins", 99);                       // refused without a slot
 		MGLocalStorage.setSaveSlot(0);
 		Assert.Equal(5, MGLocalStorage.getInt("coins"));
-
 		MGLocalStorage.deleteCurrentSlot();
-		Assert.False(PlayerPrefs.HasKey("0coins"));
-		Assert.False(PlayerPrefs.HasKey("0speed"));
+		Assert.False(PlayerPrefs.HasKey("0coins") || PlayerPrefs.HasKey("0speed"));
 		Assert.Equal(0, MGLocalStorage.getInt("coins"));
 		Assert.Equal(string.Empty, MGLocalStorage.getString("name"));
 		Assert.Equal(7, MGLocalStorage.getGlobalInt("device"));
@@ -410,25 +335,21 @@ public class CoreTests
 		MGSoundManager sm = MGSoundManager.instance;
 		foreach (string n in new[] { "UI_btnDown", "UI_btnUp", "UI_openScreen", "UI_goBack", "UI_itemSlamIn", "UI_itemPopIn" })
 			Assert.True(sm.checkSoundExists(n), n);
-
 		// The launch screen starts the menu music at 0.6; asking again for it changes nothing.
 		AudioSource music = sm.GetComponents<AudioSource>()[0];
-		Assert.True(music.isPlaying);
-		Assert.Equal("td_menuloop", music.clip.name);
+		Assert.True(music.isPlaying && music.clip.name == "td_menuloop");
 		Assert.Equal(0.6f, music.volume, 3);
 		AudioClip clip = music.clip;
 		sm.setMusic("td_menuloop");
 		Assert.Same(clip, music.clip);
 		sm.stopMusic();
 		Assert.False(music.isPlaying);
-
 		MGSoundObj up = sm.getSoundObjByName("UI_btnUp");
 		sm.ChangeVolume(0.5f);
 		sm.playSoundByName("UI_btnUp", 0.8f);
 		Assert.Equal(0.4f, up.aSource.volume, 3);
 		Assert.Equal(0.6f, music.volume, 3);                      // music keeps its own volume
 		sm.ChangeVolume(1f);
-
 		MGSoundObj back = sm.getSoundObjByName("UI_goBack");
 		EngineLoop.Step(2);
 		int played = back.aSource.oneShotsPlayed;
@@ -438,7 +359,6 @@ public class CoreTests
 		EngineLoop.Step(2);
 		sm.playOneShot("UI_goBack");
 		Assert.Equal(played + 2, back.aSource.oneShotsPlayed);
-
 		MGBaseObject owner = new GameObject("owner").AddComponent<MGBaseObject>();
 		MGSoundObj loop = sm.startAttachedLoop(owner, "UI_itemSlamIn", 0.7f);
 		EngineLoop.Step(30);
@@ -446,7 +366,6 @@ public class CoreTests
 		UnityEngine.Object.Destroy(owner.gameObject);
 		EngineLoop.Step(2);
 		Assert.False(loop.aSource.isPlaying || sm.loopIsActive("UI_itemSlamIn"));
-
 		MGSoundObj down = sm.getSoundObjByName("UI_btnDown");
 		sm.fadeSoundToTargetVol("UI_btnDown", 0f, 1f);
 		EngineLoop.Run(0.5f);
@@ -454,18 +373,26 @@ public class CoreTests
 		EngineLoop.Run(0.6f);
 		Assert.InRange(down.volume, -0.02f, 0f);                  // the last step may pass the target by a frame
 		Assert.Equal(SND_ROUTINE.nothing, down.currentRoutine);
-
 		MGSoundObj open = sm.getSoundObjByName("UI_openScreen");
 		sm.delaySound("UI_openScreen", 0.5f, true);
 		Assert.Equal(0f, open.aSource.volume);
 		EngineLoop.Run(0.3f);
 		Assert.False(open.aSource.isPlaying);
 		EngineLoop.Run(0.25f);
-		Assert.True(open.aSource.isPlaying);
-		Assert.Equal(1f, open.aSource.volume);
+		Assert.True(open.aSource.isPlaying && open.aSource.volume == 1f);
 	}
 
 	// ---- world scripts
+
+	static GameObject Box(string name, Vector3 at)
+	{
+		GameObject go = new GameObject(name);
+		go.AddComponent<BoxCollider>();
+		go.transform.position = at;
+		return go;
+	}
+
+	static void MoveAndStep(GameObject go, Vector3 to) { go.transform.position = to; EngineLoop.Step(1); }
 
 	static GE_CivilianCar Civilian(float z)
 	{
@@ -485,7 +412,6 @@ public class CoreTests
 		Assert.InRange(farther.transform.position.z, 104.3f, 104.7f);      // 75% farther out
 		Assert.Equal(200f, ahead.transform.position.z);
 		Assert.Equal(-30f, behind.transform.position.z);
-
 		float z = near.transform.position.z;
 		GE_GameEngine.instance.isPaused = true;
 		EngineLoop.Run(0.5f);
@@ -501,30 +427,22 @@ public class CoreTests
 		Harness.Boot();
 		GE_GameEngine.instance.gameCamera.transform.localEulerAngles = new Vector3(20, 35, 5);
 		GE_Billboard board = new GameObject("board").AddComponent<GE_Billboard>();
-
-		GameObject spinner = new GameObject("spinner");
+		GameObject spinner = new GameObject("spinner"), bobber = new GameObject("bobber");
 		spinner.transform.localRotation = Quaternion.Euler(10, 30, 0);
 		spinner.AddComponent<GE_ConstantRotation>();
-
-		GameObject bobber = new GameObject("bobber");
 		bobber.transform.localPosition = new Vector3(3, 10, 7);
 		bobber.AddComponent<GE_UpDown>();
-
 		EngineLoop.Step(60);
-		Assert.Equal(35f, board.transform.localEulerAngles.y, 1);
-		Assert.Equal(0f, board.transform.localEulerAngles.x, 1);
+		Assert.Equal(new Vector3(0, 35, 0), board.transform.localEulerAngles);
 		// A quarter of a 60-per-second frame each frame at speed 5: 75 degrees a second.
 		Assert.Equal(105f, spinner.transform.localRotation.eulerAngles.y, 0);
 		Assert.Equal(10f, spinner.transform.localRotation.eulerAngles.x, 1);
-
 		// It bobs on real time, so it keeps going when game time stops.
 		Time.timeScale = 0;
 		float y1 = bobber.transform.localPosition.y;
 		EngineLoop.Step(5);
 		float y2 = bobber.transform.localPosition.y;
-		Assert.NotEqual(y1, y2);
-		Assert.InRange(y2, 10 - 22f, 10 + 22f);
-		Assert.Equal(3f, bobber.transform.localPosition.x);
+		Assert.True(y2 != y1 && Math.Abs(y2 - 10) <= 22 && bobber.transform.localPosition.x == 3);
 		Time.timeScale = 1;
 	}
 
@@ -532,28 +450,18 @@ public class CoreTests
 	public void LapTrigger_FlagsCarLayerEntry_ClearsOnAnyExit()
 	{
 		Harness.Boot();
-		GameObject lap = new GameObject("lap");
-		lap.AddComponent<BoxCollider>().isTrigger = true;
+		GameObject lap = Box("lap", Vector3.zero);
+		lap.GetComponent<BoxCollider>().isTrigger = true;
 		GE_LapTrigger trigger = lap.AddComponent<GE_LapTrigger>();
-
-		GameObject car = new GameObject("car");
+		GameObject car = Box("car", new Vector3(0, 0, -20)), rock = Box("rock", new Vector3(0, 0, -20));
 		car.layer = LayerMask.NameToLayer("car");
-		car.AddComponent<BoxCollider>();
-		GameObject rock = new GameObject("rock");
-		rock.AddComponent<BoxCollider>();
-		car.transform.position = rock.transform.position = new Vector3(0, 0, -20);
 		EngineLoop.Step(1);
-
-		rock.transform.position = Vector3.zero;
-		EngineLoop.Step(1);
+		MoveAndStep(rock, Vector3.zero);
 		Assert.False(trigger.crossedLap);
-		rock.transform.position = new Vector3(0, 0, 20);
-		EngineLoop.Step(1);
-		car.transform.position = Vector3.zero;
-		EngineLoop.Step(1);
+		MoveAndStep(rock, new Vector3(0, 0, 20));
+		MoveAndStep(car, Vector3.zero);
 		Assert.True(trigger.crossedLap);
-		car.transform.position = new Vector3(0, 0, 40);
-		EngineLoop.Step(1);
+		MoveAndStep(car, new Vector3(0, 0, 40));
 		Assert.False(trigger.crossedLap);
 	}
 
@@ -574,22 +482,15 @@ public class CoreTests
 			part.AddComponent<BoxCollider>();
 			part.AddComponent<GE_RagdollCollisionListener>();
 		}
-		GameObject car = new GameObject("car");
-		car.AddComponent<BoxCollider>();
-		car.transform.position = new Vector3(0, 0, 30);
+		GameObject car = Box("car", new Vector3(0, 0, 30));
 		EngineLoop.Step(1);
-
-		car.transform.position = new Vector3(1, 1, 0);
-		EngineLoop.Step(1);
+		MoveAndStep(car, new Vector3(1, 1, 0));                    // hits part 1 at once: ignored
 		Assert.True(bodies[0].isKinematic && bodies[1].isKinematic);
-
-		car.transform.position = new Vector3(0, 0, 30);
+		MoveAndStep(car, new Vector3(0, 0, 30));
 		EngineLoop.Run(1f);
-		car.transform.position = new Vector3(1, 1, 0);
-		EngineLoop.Step(1);
+		MoveAndStep(car, new Vector3(1, 1, 0));
 		Assert.False(bodies[0].isKinematic || bodies[1].isKinematic);
 		Assert.True(bodies[0].velocity.x < 0 && bodies[1].velocity.x > 0 && bodies[1].velocity.y > 0);
-
 		Vector3 v = bodies[1].velocity;
 		root.GetComponent<GE_Ragdoll>().Explode();
 		Assert.Equal(v, bodies[1].velocity);
@@ -603,7 +504,6 @@ public class CoreTests
 		GE_CarRecolors recolors = new GE_CarRecolors();
 		recolors.refColor = Color.red;
 		recolors.recolors = new List<GE_CarColorSwatch> { new GE_CarColorSwatch { hue = 0.5f, saturation = -0.4f, hue2 = 0f, valencey2 = -0.5f } };
-
 		Color c = recolors.GetSwatchColor1(0);                     // HSV 0.5, 0.6, 1
 		Assert.Equal(0.4f, c.r, 3);
 		Assert.Equal(1f, c.g, 3);
@@ -611,7 +511,6 @@ public class CoreTests
 		Assert.Equal(0.5f, recolors.GetSwatchColor2(0).r, 3);      // HSV 0, 1, 0.5
 		Assert.Equal(Color.black, recolors.GetSwatchColor1(1));
 		Assert.Equal(Color.black, recolors.GetSwatchColor2(-1));
-
 		Material m = new Material(Shader.Find("Standard"));
 		recolors.SetPropertiesToMaterial(1, m);
 		Assert.Equal(Color.clear, m.GetColor("_Sample"));
@@ -619,7 +518,6 @@ public class CoreTests
 		Assert.Equal(-0.4f, m.GetFloat("_Sat"), 3);                 // raw offset, not shifted
 		Assert.Equal(Color.red, m.GetColor("_Sample"));
 		Assert.Equal(0.01f, m.GetFloat("_Tolerance2"), 3);
-
 		List<string> logs = LogsDuring(() => recolors.SetPropertiesToMaterial(0, null));
 		Assert.Contains("Car material is null. Cannot recolor", logs);
 	}

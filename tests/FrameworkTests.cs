@@ -15,16 +15,8 @@ public class FrameworkTestScreen : MGUIScreenBase
 	public Action everyFrame;
 	public List<string> heard = new List<string>();
 
-	protected override void createScreenArrangement()
-	{
-		build(this);
-	}
-
-	public override void Update()
-	{
-		base.Update();
-		if (everyFrame != null) everyFrame();
-	}
+	protected override void createScreenArrangement() { build(this); }
+	public override void Update() { base.Update(); if (everyFrame != null) everyFrame(); }
 
 	public override bool handleDown(int tID, Vector3 tPosition) { bool took = base.handleDown(tID, tPosition); heard.Add("down " + took); return took; }
 	public override bool handleUp(int tID, Vector3 tPosition) { bool took = base.handleUp(tID, tPosition); heard.Add("up " + took); return took; }
@@ -38,10 +30,7 @@ public class FrameworkTests : IDisposable
 	const string font = "placeholderFont";
 
 	// an exception in a frame is caught by the engine loop; none may have happened
-	public void Dispose()
-	{
-		Assert.Empty(EngineLoop.Errors);
-	}
+	public void Dispose() { Assert.Empty(EngineLoop.Errors); }
 
 	// the game started, then the test screen opened through the menu system
 	static FrameworkTestScreen Open(Action<FrameworkTestScreen> build)
@@ -53,34 +42,39 @@ public class FrameworkTests : IDisposable
 		return s;
 	}
 
-	static Vector3 OnScreen(Vector3 world)
-	{
-		return Harness.Screen.screenCamera.WorldToScreenPoint(world);
-	}
-
+	// the mouse at a point of the UI world, held or not, for one frame
 	static void Mouse(Vector3 world, bool held)
 	{
-		Input.SetMouse(OnScreen(world), held);
+		Input.SetMouse(Harness.Screen.screenCamera.WorldToScreenPoint(world), held);
 		EngineLoop.Step(1);
 	}
 
-	static Color[] Colors(MGBaseObject o)
-	{
-		return o.GetComponent<MeshFilter>().sharedMesh.colors;
-	}
-
-	static bool Playing(string sound)
-	{
-		return MGSoundManager.instance.getSoundObjByName(sound).aSource.isPlaying;
-	}
+	static Color[] Colors(MGBaseObject o) { return o.GetComponent<MeshFilter>().sharedMesh.colors; }
+	static Bounds MeshBounds(MGTextField tf) { return tf.GetComponent<MeshFilter>().sharedMesh.bounds; }
+	static bool Playing(string sound) { return MGSoundManager.instance.getSoundObjByName(sound).aSource.isPlaying; }
 
 	[Fact]
 	public void ScreenOpensThroughTheMenuSystemAndRoutesTouchesPinchesAndTheWheel()
 	{
-		FrameworkTestScreen s = Open(sc => { });
+		List<string> took = new List<string>();
+		FrameworkTestScreen s = Open(sc =>
+		{
+			MGBaseObject under = sc.createSprite("g256Square");
+			MGBaseObject over = sc.createSprite("gCoinIcon");   // made later, so nearer the camera
+			sc.setObjectInteraction(under, uii => took.Add("under"), MGUIInteraction.interactionPhase.down);
+			sc.setObjectInteraction(over, uii => { took.Add(uii.stringVal + uii.intVal); uii.canFallThrough = took.Count > 1; }, MGUIInteraction.interactionPhase.down, 1, "over", 7);
+		});
 		Assert.Equal("FrameworkTestScreen", s.name);
 		Assert.Equal("input", s.customInputVal);
 		Assert.Null(s.createSprite("noSuchSprite"));
+
+		// the nearest interaction takes the touch; the one below gets it only once let fall through
+		Mouse(Vector3.zero, true);
+		Mouse(Vector3.zero, false);
+		Mouse(Vector3.zero, true);
+		Assert.Equal(new[] { "over7", "over7", "under" }, took);
+		Mouse(Vector3.zero, false);
+		s.heard.Clear();
 
 		Input.SetTouches(new Touch(3, new Vector2(100, 100), Vector2.zero, TouchPhase.Began));
 		EngineLoop.Step(1);
@@ -296,11 +290,6 @@ public class FrameworkTests : IDisposable
 		Assert.Equal(-32, bar.barTop.transform.localPosition.y, 3);
 		bar.setTopColor(Color.green);
 		Assert.True(bar.barTop.GetComponent<MeshFilter>().mesh.colors.All(c => c == Color.green));
-	}
-
-	static Bounds MeshBounds(MGTextField tf)
-	{
-		return tf.GetComponent<MeshFilter>().sharedMesh.bounds;
 	}
 
 	[Fact]

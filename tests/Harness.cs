@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -23,8 +25,10 @@ public static class Harness
 	{
 		EngineLoop.Reset();
 		ResetStatics();
+		string previous = _prefsPath;
 		_prefsPath = Path.Combine(Path.GetTempPath(), "core-harness-" + Guid.NewGuid().ToString("N") + ".txt");
 		PlayerPrefs.FilePath = _prefsPath;
+		if (previous != null) File.Delete(previous);
 		MGLocalStorage.deleteAll();
 		return Program.Launch();
 	}
@@ -59,47 +63,20 @@ public static class Harness
 	// ---- a new process: static fields back to their first values
 
 	static readonly Dictionary<FieldInfo, object> _firstValues = new Dictionary<FieldInfo, object>();
-	static bool _tookFirstValues;
+	static readonly List<FieldInfo> _emptyCollections = new List<FieldInfo>();
+	static readonly List<FieldInfo> _builtObjects = new List<FieldInfo>();
 
 	/// <summary>
-	/// Puts the static fields of the game and of the service stand-ins back to the values they had
-	/// before the first start, as a new process would have them. Only values that cannot have been
-	/// changed in place are restored (numbers, text, enums, delegates, nulls); the game's static
-	/// collections filled by their initialisers are left as they are, the stand-ins' records are
-	/// emptied.
+	/// Notes the static fields of the game and of the service stand-ins as they are before any
+	/// test runs: values that cannot change in place (numbers, text, enums, delegates, nulls),
+	/// collections that start empty, and the game's own objects built by a field initialiser (the
+	/// data sheets).
 	/// </summary>
-	static void ResetStatics()
+	[ModuleInitializer]
+	internal static void TakeFirstValues()
 	{
-		if (!_tookFirstValues)
-		{
-			_tookFirstValues = true;
-			foreach (FieldInfo f in StaticFields())
-			{
-				object v = f.GetValue(null);
-				if (v == null || v is string || v is Delegate || f.FieldType.IsValueType) _firstValues[f] = v;
-			}
-		}
-
-		foreach (KeyValuePair<FieldInfo, object> kv in _firstValues) kv.Key.SetValue(null, kv.Value);
-
-		// The service stand-ins' records (achievements, scores, notifications, events) start empty.
-		foreach (Type t in typeof(GameCenterManager).Assembly.GetTypes())
-		{
-			if (t.Namespace != null && t.Namespace.StartsWith("UnityEngine")) continue;
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-			{
-				if (!f.IsInitOnly || t.ContainsGenericParameters) continue;
-				object v = f.GetValue(null);
-				if (v is System.Collections.IList list && !list.IsFixedSize) list.Clear();
-				else if (v is System.Collections.IDictionary dict) dict.Clear();
-			}
-		}
-	}
-
-	static IEnumerable<FieldInfo> StaticFields()
-	{
-		var assemblies = new[] { typeof(GE_Main).Assembly, typeof(GameCenterManager).Assembly };
-		foreach (Assembly a in assemblies)
+		Assembly game = typeof(GE_Main).Assembly;
+		foreach (Assembly a in new[] { game, typeof(GameCenterManager).Assembly })
 		{
 			foreach (Type t in a.GetTypes())
 			{
@@ -107,10 +84,38 @@ public static class Harness
 				if (t.Namespace != null && t.Namespace.StartsWith("UnityEngine")) continue;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsLiteral || f.IsInitOnly) continue;
-					yield return f;
+					if (f.IsLiteral) continue;
+					object v = f.GetValue(null);
+					if (v == null || v is string || v is Delegate || f.FieldType.IsValueType)
+					{
+						if (!f.IsInitOnly) _firstValues[f] = v;
+					}
+					else if ((v is IList list && !list.IsFixedSize && list.Count == 0) || (v is IDictionary dict && dict.Count == 0))
+					{
+						_emptyCollections.Add(f);
+					}
+					else if (!f.IsInitOnly && v.GetType().Assembly == game && v.GetType().GetConstructor(Type.EmptyTypes) != null)
+					{
+						_builtObjects.Add(f);
+					}
 				}
 			}
 		}
+	}
+
+	/// <summary>
+	/// Puts those static fields back as a new process would have them; collections and objects
+	/// that start filled in are left alone.
+	/// </summary>
+	static void ResetStatics()
+	{
+		foreach (KeyValuePair<FieldInfo, object> kv in _firstValues) kv.Key.SetValue(null, kv.Value);
+		foreach (FieldInfo f in _emptyCollections)
+		{
+			object v = f.GetValue(null);
+			if (v is IList list) list.Clear();
+			else if (v is IDictionary dict) dict.Clear();
+		}
+		foreach (FieldInfo f in _builtObjects) f.SetValue(null, Activator.CreateInstance(f.GetValue(null).GetType()));
 	}
 }

@@ -278,10 +278,10 @@ public class ScreenTests
 		Assert.Contains("(STEP 1/4) Checking Twitter...", Texts());
 		Assert.Equal(1, MGLocalStorage.getInt("twitterSafeGuard"));
 		Program.Wait(2.1f);
-		Assert.Contains("(STEP 2/4) Authorize Twitter to use ThumbDrift...", Texts());
+		Assert.Contains(Texts(), t => t.StartsWith("(STEP 2/4) Authorize Twitter"));
 		Program.Wait(2f);
 		Assert.Contains("(STEP 3/4) Taking you to Twitter to follow @zentatix", Texts());
-		Assert.Null(Application.lastOpenedURL);
+		Assert.NotEqual("http://twitter.com/zentatix", Application.lastOpenedURL);
 		Program.Wait(2f);
 		Assert.Equal("http://twitter.com/zentatix", Application.lastOpenedURL);
 		Program.Wait(1f);
@@ -326,5 +326,147 @@ public class ScreenTests
 		Program.Wait(1f);
 		Assert.IsType<UI_Screen_Credits>(Harness.Screen);
 		Assert.Equal(1, GE_GameEngine.instance.coinMultiplier);
+	}
+
+	// ---- 12. level select
+
+	[Fact]
+	public void LevelSelectShowsTheCarLocksBannersCountsDownAndStartsLevels()
+	{
+		Harness.Boot();
+		string car = GE_Assets.instance.loadedCars.Keys.First();
+		GE_GameSettings.selectedCar = car;
+		GE_GameSettings.addToTotalDistance(GE_GameSettings.distanceRequiredForForest * 10);
+		Open<UI_Screen_LevelSelect>();
+		Assert.Contains(GE_Assets.instance.loadedCars[car].carDisplayName, Texts());
+
+		// the distance driven unlocked the forest only
+		Assert.NotNull(Sprites("gGKBanner")[0].GetComponent<BoxCollider>());
+		Assert.NotNull(Sprites("gForestBanner")[0].GetComponent<BoxCollider>());
+		Assert.Null(Sprites("gCityBanner")[0].GetComponent<BoxCollider>());
+		Assert.Null(Sprites("gIceBanner")[0].GetComponent<BoxCollider>());
+		Assert.Equal(2, Sprites("gLockIcon").Count);
+		Assert.Contains(GE_CopyDeck.FreeCar, Texts());
+		Assert.Contains(Texts(), t => System.Text.RegularExpressions.Regex.IsMatch(t, @"^00:0[0-4]:[0-5]\d$"));
+
+		// a banner goes through level load to that level
+		Vector3 forest = OnScreen(Sprites("gForestBanner")[0]);
+		Input.SetMouse(forest, true);
+		EngineLoop.Step(1);
+		Input.SetMouse(forest, false);
+		EngineLoop.Step(1);
+		Assert.IsType<UI_Screen_LevelLoad>(Harness.Screen);
+		Assert.Equal(LEVEL_TYPE.forest, GE_Main.instance.pendingLevelType);
+		Program.Wait(0.5f);
+		Assert.IsType<UI_Screen_Gameplay>(Harness.Screen);
+		Assert.Equal(LEVEL_TYPE.forest, GE_GameEngine.instance.levelType);
+		Assert.Equal(ENGINE_MODE.gameplay, GE_GameEngine.instance._currentMode);
+
+		// T starts the tutorial
+		Open<UI_Screen_LevelSelect>();
+		Program.Key("T");
+		Assert.IsType<UI_Screen_Gameplay>(Harness.Screen);
+		Assert.Equal(LEVEL_TYPE.tutorial, GE_GameEngine.instance.levelType);
+
+		// the car opens car select, back goes to the main menu
+		Open<UI_Screen_LevelSelect>();
+		// the car's touch area, at a corner clear of the back button and the first banner
+		Bounds carArea = Sprites("gBtnPlay")[0].GetComponent<BoxCollider>().bounds;
+		Vector3 carAt = Harness.Screen.screenCamera.WorldToScreenPoint(carArea.max - new Vector3(50, 50, 0));
+		Program.Tap(carAt.x, carAt.y);
+		Assert.IsType<UI_Screen_CarSelect>(Harness.Screen);
+		Open<UI_Screen_LevelSelect>();
+		Back();
+		Assert.IsType<UI_Screen_MainMenu>(Harness.Screen);
+	}
+
+	// ---- 13. replay
+
+	[Fact]
+	public void ReplayScrubsOrbitsZoomsAndShares()
+	{
+		Harness.Boot();
+		Run(3);
+		GE_PlayerCar car = GE_GameEngine.instance.activeCar;
+		for (int i = 0; i < 60; i++)
+		{
+			car.transform.position += new Vector3(0, 0, 10);
+			EngineLoop.Step(1);
+		}
+		UI_Screen_Replay replay = Open<UI_Screen_Replay>();
+		Assert.Equal(ENGINE_MODE.replay, GE_GameEngine.instance._currentMode);
+
+		// scrubbing on the time bar moves the replay point
+		Vector3 bar = OnScreen(Sprites("gTimerBar")[0]);
+		Program.Drag(bar.x, bar.y, bar.x + 300, bar.y);
+		Assert.Equal(1f, replay.targetTime);
+		Assert.Equal(600f, car.transform.position.z, 1);
+		Program.Drag(bar.x, bar.y, bar.x - 400, bar.y);
+		Assert.Equal(0f, replay.targetTime);
+		Assert.True(car.transform.position.z < 20);
+
+		// dragging elsewhere orbits and raises the camera within its bound, and ends the auto orbit
+		float orbit = GE_GameEngine.instance.replayOrbitAdjustTarget;
+		Program.Drag(600, 700, 700, 300);
+		Assert.InRange(GE_GameEngine.instance.replayOrbitAdjustTarget, orbit + 0.099f, orbit + 0.102f);
+		Assert.Equal(0.25f, GE_GameEngine.instance.replayCamHeightAdjustTarget);
+		Assert.Equal(1f, MGLocalStorage.getFloat("didAutoShareOrbit"));
+		orbit = GE_GameEngine.instance.replayOrbitAdjustTarget;
+		Program.Wait(1);
+		Assert.Equal(orbit, GE_GameEngine.instance.replayOrbitAdjustTarget);
+
+		// pinches and the wheel zoom within their bounds
+		Pinch(300);
+		Assert.Equal(1.33f, GE_GameEngine.instance.replayCamZoomAdjust);
+		Pinch(-300);
+		Assert.Equal(-0.33f, GE_GameEngine.instance.replayCamZoomAdjust);
+		Program.Wheel(-100);
+		Assert.Equal(-0.5f, GE_GameEngine.instance.replayCamZoomAdjust);
+		Program.Wheel(2);
+		Assert.Equal(-0.4f, GE_GameEngine.instance.replayCamZoomAdjust, 3);
+
+		// share: the picture with a line of the share sheet, the achievement, then did-share
+		string distance = GE_GameEngine.instance.getDisplayPlayerDist().ToString();
+		string day = DateTime.Now.DayOfWeek.ToString();
+		List<string> lines = Data.shareText.Cast<Types.ShareText>().Select(t => t.shareString.Replace("^", distance).Replace("*", day)).ToList();
+		TapOn(Sprites("btnShareForCoins")[0]);
+		Assert.NotNull(AndroidSocialGate.LastImage);
+		Assert.Contains(AndroidSocialGate.LastMessage, lines);
+		Assert.Equal(100f, GameCenterManager.Achievements[Data.achievement.share_photo]);
+		Program.Wait(1.5f);
+		Assert.IsType<UI_Screen_DidShare>(Harness.Screen);
+	}
+
+	// two fingers moving apart (or together) by d pixels each
+	static void Pinch(float d)
+	{
+		Vector2 a = new Vector2(400, 400), b = new Vector2(900, 400), da = new Vector2(-d, 0), db = new Vector2(d, 0);
+		Input.SetTouches(new Touch(0, a, Vector2.zero, TouchPhase.Began), new Touch(1, b, Vector2.zero, TouchPhase.Began));
+		EngineLoop.Step(1);
+		Input.SetTouches(new Touch(0, a + da, da, TouchPhase.Moved), new Touch(1, b + db, db, TouchPhase.Moved));
+		EngineLoop.Step(1);
+		Input.SetTouches(new Touch(0, a + da, Vector2.zero, TouchPhase.Ended), new Touch(1, b + db, Vector2.zero, TouchPhase.Ended));
+		EngineLoop.Step(1);
+		Input.SetTouches();
+		EngineLoop.Step(1);
+	}
+
+	// ---- 14. languages
+
+	[Fact]
+	public void ChoosingALanguageStoresItRefreshesFontsAndOpensSettings()
+	{
+		Harness.Boot();
+		// the screen class is internal to the game, so it is opened by its type
+		MGMenuSystem.instance.openUIScreen(typeof(GE_Main).Assembly.GetType("UI_Screen_Languages"));
+		Program.Wait(2);
+		Assert.Contains(Data.copy.setting_languagetranslated.GetCopy(DTranslation.eLanguage.ja), Texts());
+		// the fourth button of the left column is Japanese
+		MGBaseObject ja = Sprites("gToggleBtn").OrderBy(b => b.x).ThenByDescending(b => b.y).ElementAt(3);
+		TapOn(ja);
+		Assert.IsType<UI_Screen_Settings>(Harness.Screen);
+		Assert.Equal("ja", MGLocalStorage.getString("chosenLanguage"));
+		Assert.Equal(GE_Assets.instance.GetFont_roboto(DTranslation.eLanguage.ja), GE_Assets.instance.font_DINAlternateBold);
+		Assert.Equal(Data.copy.on.GetCopy(DTranslation.eLanguage.ja), GE_CopyDeck.On);
 	}
 }

@@ -157,11 +157,15 @@ public class ServicesTests
 
 		Assert.Equal(98765, MGGameServices.GetAllTimeBest(gym));
 		Assert.Equal("Todayer", MGGameServices.GetDailyBestPlayer(gym));
-		string shown = Program.Describe();
+		// The texts of the screen's fields (some sit outside the 1334-wide screen, so not from Describe).
+		List<string> shown = new List<string>();
+		foreach (MGTextField tf in Harness.Screen.GetComponentsInChildren<MGTextField>()) shown.Add(tf.uText.text);
 		Assert.Contains("Oldtimer", shown);
 		Assert.Contains("98,765", shown);
 		Assert.Contains("Todayer", shown);
 		Assert.Contains("4,321", shown);
+		Assert.Contains(GE_CopyDeck.AllTime, shown);
+		Assert.Contains(GE_CopyDeck.Today, shown);
 	}
 
 	// ---- notifications
@@ -172,7 +176,8 @@ public class ServicesTests
 		Harness.Boot();
 		LocalNotifications.Clear();
 
-		GE_GameSettings.SetNotificationFreebie();
+		// Leaving the game schedules it.
+		Application.Quit();
 		LocalNotifications.Notification n = Assert.Single(LocalNotifications.Scheduled);
 		Assert.Equal(GE_CopyDeck.FreeCar, n.title);
 		Assert.InRange((n.fireTime - DateTime.Now).TotalMinutes, 4.5, 5.01);

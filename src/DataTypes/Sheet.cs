@@ -17,6 +17,7 @@ namespace DataTypes
         /// <summary>
         /// Environment variable holding the sheet server's base address (a file:// folder or a
         /// loopback http:// address ending in '/'). Each sheet is fetched from base + name + ".tsv".
+        /// Unset, Reload fetches nothing and the sheets keep their rows.
         /// </summary>
         public const string SERVER_SETTING = "SHEETS_URL";
 

@@ -71,7 +71,12 @@ namespace UnityEngine
 
 		// Stand-in only: set when the game asks to quit.
 		public static bool quitRequested;
-		public static void Quit() { quitRequested = true; PlayerPrefs.Save(); }
+		public static void Quit()
+		{
+			quitRequested = true;
+			foreach (GameObject go in EngineLoop.Objects.ToList()) go.SendMessage("OnApplicationQuit", SendMessageOptions.DontRequireReceiver);
+			PlayerPrefs.Save();
+		}
 
 		public delegate void LogCallback(string condition, string stackTrace, LogType type);
 		public static event LogCallback logMessageReceived;
