@@ -42,6 +42,35 @@ public class CoreTests
 	}
 
 	[Fact]
+	public void Host_TwoProcesses_ShareTheSaveFile()
+	{
+		string prefs = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "host-" + Guid.NewGuid().ToString("N") + ".txt");
+		Func<string> run = () =>
+		{
+			var info = new System.Diagnostics.ProcessStartInfo("dotnet", "\"" + typeof(Program).Assembly.Location + "\"")
+			{ RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+			info.Environment["PLAYERPREFS_PATH"] = prefs;
+			using (var p = System.Diagnostics.Process.Start(info))
+			{
+				p.StandardInput.WriteLine("wait 1");
+				p.StandardInput.Close();
+				p.ErrorDataReceived += (s, e) => { };
+				p.BeginErrorReadLine();
+				string output = p.StandardOutput.ReadToEnd();
+				p.WaitForExit();
+				return output;
+			}
+		};
+		try
+		{
+			Assert.StartsWith("== UI_Screen_Launch", run());
+			run();
+			Assert.Contains("i\t0timesOpenedGame\t2", System.IO.File.ReadAllText(prefs));
+		}
+		finally { System.IO.File.Delete(prefs); }
+	}
+
+	[Fact]
 	public void Main_EachFrame_SendsAFlaggedCloudSaveOnce_AndCountsAdTime()
 	{
 		GE_Main main = Harness.Boot();
