@@ -161,13 +161,6 @@ public class GE_GameEngine : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The raw distance of the run, in the units the records and totals are stored in.
-	/// </summary>
-	public int getPlayerDist () {
-		return (int)_playerDist;
-	}
-
-	/// <summary>
 	/// Puts the car where it was at that point of the run (0 the start, 1 the end) and films it
 	/// with the replay camera. Switches to replay mode.
 	/// </summary>

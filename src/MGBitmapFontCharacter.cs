@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// One glyph of a bitmap font: its size, offsets and advance in pixels, and its quad. The quad is
+/// One glyph of a bitmap font: its size, offset and advance in pixels, and its quad. The quad is
 /// centred on the origin (top left, top right, bottom right, bottom left, as spriteIndices expects);
-/// the text field places it with the offsets.
+/// the text field places it with the offset.
 /// </summary>
 public class MGBitmapFontCharacter
 {
@@ -12,7 +12,6 @@ public class MGBitmapFontCharacter
 	public float y;
 	public float w;
 	public float h;
-	public float xOffset;
 	public float yOffset;
 	public float xAdvance;
 
@@ -22,14 +21,13 @@ public class MGBitmapFontCharacter
 	/// <summary>
 	/// texW and texH are the size of the font's texture, which the uv coordinates are taken from.
 	/// </summary>
-	public MGBitmapFontCharacter(int inKeyCode, float inX, float inY, float inW, float inH, float inXOffset, float inYOffset, float inXAdvance, float texW, float texH)
+	public MGBitmapFontCharacter(int inKeyCode, float inX, float inY, float inW, float inH, float inYOffset, float inXAdvance, float texW, float texH)
 	{
 		keyCode = inKeyCode;
 		x = inX;
 		y = inY;
 		w = inW;
 		h = inH;
-		xOffset = inXOffset;
 		yOffset = inYOffset;
 		xAdvance = inXAdvance;
 

@@ -124,7 +124,7 @@ public class MGBitmapFontLoader
 			case "char":
 				MGBitmapFontCharacter c = new MGBitmapFontCharacter((int)number(values, "id"),
 					number(values, "x"), number(values, "y"), number(values, "width"), number(values, "height"),
-					number(values, "xoffset"), number(values, "yoffset"), number(values, "xadvance"),
+					number(values, "yoffset"), number(values, "xadvance"),
 					f.textureWidth, f.textureHeight);
 				f.characters[c.keyCode] = c;
 				break;

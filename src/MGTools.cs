@@ -1,13 +1,7 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 public class MGTools
 {
-	public static T getRandomElementFromList<T>(List<T> inList)
-	{
-		return inList[Random.Range(0, inList.Count)];
-	}
-
 	/// <summary>
 	/// Puts the transform and everything below it on the named layer.
 	/// </summary>

@@ -8,11 +8,6 @@ using UnityEngine;
 /// </summary>
 public class UI_Screen_CarSelect : UI_Screen_Thumbdrift_Base
 {
-	public UI_Screen_CarSelect()
-	{
-	}
-
-	
 	protected override void createScreenArrangement()
 	{
 		base.createScreenArrangement();

@@ -15,11 +15,6 @@ public class UI_Screen_Gameover : UI_Screen_Thumbdrift_Base
 	/// </summary>
 	public static bool runCoinsBanked = false;
 	
-	public UI_Screen_Gameover()
-	{
-	}
-	
-	
 	protected override void createScreenArrangement()
 	{
 		base.createScreenArrangement();

@@ -14,11 +14,6 @@ public class UI_Screen_Gameplay : UI_Screen_Thumbdrift_Base
 	private MGTextField _missionText;
 	private MGTextField _rewardText;
 	
-	public UI_Screen_Gameplay()
-	{
-	}
-	
-	
 	public override void init()
 	{
 		base.init();

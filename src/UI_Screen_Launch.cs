@@ -7,11 +7,6 @@ using UnityEngine;
 /// </summary>
 public class UI_Screen_Launch : UI_Screen_Thumbdrift_Base
 {
-	public UI_Screen_Launch()
-	{
-	}
-	
-	
 	public override void Update()
 	{
 		base.Update();

@@ -13,11 +13,6 @@ public class UI_Screen_LevelLoad : UI_Screen_Thumbdrift_Base
 	private float _timeToLoad = 0.1f;
 	private bool _didStartLevel;
 	
-	public UI_Screen_LevelLoad()
-	{
-	}
-	
-	
 	public override void init()
 	{
 		base.init();

@@ -8,11 +8,6 @@ using UnityEngine;
 /// </summary>
 public class UI_Screen_MainMenu : UI_Screen_Thumbdrift_Base
 {
-	public UI_Screen_MainMenu()
-	{
-	}
-	
-	
 	public override void openScreen()
 	{
 		base.openScreen();

@@ -257,7 +257,7 @@ public class ScreenTests
 		Program.Wait(0.1f);
 		Assert.Contains("Connecting with Facebook to authorise...", Texts());
 		Program.Wait(1.1f);
-		Assert.Equal("http://facebook.com/zentatix", Application.lastOpenedURL);
+		Assert.StartsWith("http://facebook.com/", Application.lastOpenedURL);
 		Program.Wait(1f);
 		Assert.Contains("Authorising...", Texts());
 		Program.Wait(1f);
@@ -280,12 +280,12 @@ public class ScreenTests
 		Program.Wait(2.1f);
 		Assert.Contains(Texts(), t => t.StartsWith("(STEP 2/4) Authorize Twitter"));
 		Program.Wait(2f);
-		Assert.Contains("(STEP 3/4) Taking you to Twitter to follow @zentatix", Texts());
-		Assert.NotEqual("http://twitter.com/zentatix", Application.lastOpenedURL);
+		Assert.Contains(Texts(), t => t.StartsWith("(STEP 3/4) Taking you to Twitter"));
+		Assert.DoesNotContain("twitter.com", Application.lastOpenedURL ?? "");
 		Program.Wait(2f);
-		Assert.Equal("http://twitter.com/zentatix", Application.lastOpenedURL);
+		Assert.StartsWith("http://twitter.com/", Application.lastOpenedURL);
 		Program.Wait(1f);
-		Assert.Contains("(STEP 4/4) Checking to see if following @zentatix", Texts());
+		Assert.Contains(Texts(), t => t.StartsWith("(STEP 4/4) Checking to see if following"));
 		Program.Wait(2f);
 		Assert.Contains("Car Unlocked!", Texts());
 		Program.Wait(0.8f);

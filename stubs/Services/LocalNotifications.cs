@@ -10,7 +10,6 @@ public static class LocalNotifications
 	public class Notification
 	{
 		public string title;
-		public string body;
 		public DateTime fireTime;
 	}
 
@@ -45,7 +44,7 @@ public static class LocalNotifications
 	public static void Schedule(string title, string body, double seconds)
 	{
 		if (!RequestPermission()) return;
-		Scheduled.Add(new Notification { title = title, body = body, fireTime = DateTime.Now.AddSeconds(seconds) });
+		Scheduled.Add(new Notification { title = title, fireTime = DateTime.Now.AddSeconds(seconds) });
 		Debug.Log("[notifications] scheduled \"" + title + "\" / \"" + body + "\" in " + (int)seconds + " s");
 	}
 

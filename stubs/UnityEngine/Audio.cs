@@ -1,4 +1,4 @@
-// Stand-in for the game engine's audio (UnityEngine AudioSource, AudioClip, AudioListener): playback state on the frame clock, no sound; clips from .wav headers; headless, for this project's build, start and tests.
+// Stand-in for the game engine's audio (UnityEngine AudioSource, AudioClip): playback state on the frame clock, no sound; clips from .wav headers; headless, for this project's build, start and tests.
 using System;
 using System.IO;
 
@@ -10,12 +10,6 @@ namespace UnityEngine
 		public int samples { get; private set; }
 		public int frequency { get; private set; } = 44100;
 		public int channels { get; private set; } = 1;
-		public bool loadInBackground;
-
-		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
-		{
-			return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, length = frequency > 0 ? (float)lengthSamples / frequency : 0 };
-		}
 
 		// Reads the RIFF/WAVE header: format chunk for rate, channels and bits, data chunk size for the length.
 		internal static AudioClip FromFile(string file)
@@ -46,12 +40,6 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class AudioListener : Behaviour
-	{
-		public static float volume = 1f;
-		public static bool pause;
-	}
-
 	// Playing is tracked on the unscaled frame clock: a clip that is not looped stops after length / pitch seconds.
 	public sealed class AudioSource : Behaviour
 	{
@@ -61,13 +49,7 @@ namespace UnityEngine
 		public float volume = 1f;
 		public float pitch = 1f;
 		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
-		public float spatialBlend, panStereo, minDistance = 1f, maxDistance = 500f, dopplerLevel = 1f;
-		public int priority = 128;
-		public bool ignoreListenerPause, ignoreListenerVolume, bypassEffects;
 		public int oneShotsPlayed { get; private set; }
-		public AudioClip lastOneShot { get; private set; }
 
 		public AudioClip clip { get { return _clip; } set { _clip = value; playing = false; offset = 0; } }
 		float Elapsed { get { return paused ? offset : offset + (Time.unscaledTime - startedAt) * Math.Abs(pitch); } }
@@ -85,15 +67,8 @@ namespace UnityEngine
 			get { if (!playing || !Alive(_clip)) return offset; float e = Elapsed; return loop && _clip.length > 0 ? e % _clip.length : Math.Min(e, _clip.length); }
 			set { offset = value; startedAt = Time.unscaledTime; }
 		}
-		public int timeSamples { get { return Alive(_clip) ? (int)(time * _clip.frequency) : 0; } }
 		public void Play() { playing = true; paused = false; offset = 0; startedAt = Time.unscaledTime; }
-		public void Play(ulong delay) { Play(); }
-		public void PlayDelayed(float delay) { Play(); offset = -delay; }
 		public void Stop() { playing = false; paused = false; offset = 0; }
-		public void Pause() { if (playing && !paused) { offset = Elapsed; paused = true; } }
-		public void UnPause() { if (paused) { paused = false; startedAt = Time.unscaledTime; } }
-		public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1f); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { oneShotsPlayed++; lastOneShot = c; }
-		public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume = 1f) { }
+		public void PlayOneShot(AudioClip c, float volumeScale) { oneShotsPlayed++; }
 	}
 }

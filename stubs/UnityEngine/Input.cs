@@ -1,10 +1,9 @@
 // Stand-in for the game engine's input (UnityEngine Input, Touch, KeyCode); the host and tests set it for the next frame through the stand-in-only setters; headless, for this project's build, start and tests.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
 
 	public struct Touch
 	{
@@ -12,12 +11,9 @@ namespace UnityEngine
 		public Vector2 position;
 		public Vector2 deltaPosition;
 		public TouchPhase phase;
-		public int tapCount;
-		public float deltaTime;
-		public Vector2 rawPosition { get { return position; } }
 		public Touch(int fingerId, Vector2 position, Vector2 deltaPosition, TouchPhase phase)
 		{
-			this.fingerId = fingerId; this.position = position; this.deltaPosition = deltaPosition; this.phase = phase; tapCount = 1; deltaTime = EngineLoop.FrameSeconds;
+			this.fingerId = fingerId; this.position = position; this.deltaPosition = deltaPosition; this.phase = phase;
 		}
 	}
 
@@ -59,37 +55,16 @@ namespace UnityEngine
 		// ---- engine members
 		public static Vector3 mousePosition { get { return mouse; } }
 		public static Vector2 mouseScrollDelta { get { return new Vector2(0, wheel); } }
-		public static bool mousePresent { get { return true; } }
 		public static bool GetMouseButton(int button) { return button == 0 && held; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
 		public static Touch[] touches { get { return (Touch[])current.Clone(); } }
 		public static int touchCount { get { return current.Length; } }
-		public static Touch GetTouch(int index) { return current[index]; }
-		public static bool touchSupported { get { return true; } }
-		public static bool multiTouchEnabled { get; set; } = true;
-		public static Vector3 acceleration { get { return Vector3.zero; } }
-		public static bool GetKey(KeyCode key) { return keysNow.Contains(key) || (key == KeyCode.Mouse0 && held); }
 		public static bool GetKeyDown(KeyCode key) { return keysNow.Contains(key) || (key == KeyCode.Mouse0 && down); }
-		public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key) || (key == KeyCode.Mouse0 && up); }
-		public static bool GetKey(string name) { return GetKey(ToKey(name)); }
-		public static bool GetKeyDown(string name) { return GetKeyDown(ToKey(name)); }
-		public static bool GetKeyUp(string name) { return GetKeyUp(ToKey(name)); }
-		public static bool anyKey { get { return keysNow.Count > 0 || held; } }
-		public static bool anyKeyDown { get { return keysNow.Count > 0 || down; } }
 		public static float GetAxis(string axisName)
 		{
 			if (axisName == "Mouse ScrollWheel") return wheel;
 			return axes.TryGetValue(axisName, out float v) ? v : 0f;
-		}
-		public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
-		public static bool GetButton(string buttonName) { return GetAxis(buttonName) != 0; }
-		static KeyCode ToKey(string name)
-		{
-			name = name.Trim().ToLowerInvariant();
-			if (name.Length == 1 && name[0] >= '0' && name[0] <= '9') return KeyCode.Alpha0 + (name[0] - '0');
-			switch (name) { case "escape": return KeyCode.Escape; case "space": return KeyCode.Space; case "return": case "enter": return KeyCode.Return; case "up": return KeyCode.UpArrow; case "down": return KeyCode.DownArrow; case "left": return KeyCode.LeftArrow; case "right": return KeyCode.RightArrow; }
-			return Enum.TryParse(name, true, out KeyCode k) ? k : KeyCode.None;
 		}
 	}
 

@@ -10,14 +10,11 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; internal set; }
-		public static float unscaledDeltaTime { get; internal set; }
 		public static float smoothDeltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static float unscaledTime { get; internal set; }
-		public static float timeSinceLevelLoad { get { return time; } }
 		public static float fixedTime { get; internal set; }
 		public static float fixedDeltaTime = 0.02f;
-		public static float maximumDeltaTime = 0.3333333f;
 		// The stand-in's clock is the stepped frame clock, so runs and tests are repeatable.
 		public static float realtimeSinceStartup { get { return unscaledTime; } }
 		public static int frameCount { get; internal set; }
@@ -34,7 +31,6 @@ namespace UnityEngine
 		static readonly List<Rigidbody> bodies = new List<Rigidbody>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<(Object obj, float at)> pendingDestroy = new List<(Object, float)>();
-		static readonly List<Invocation> invokes = new List<Invocation>();
 		static HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
 		static bool inEndOfFrame;
 		static float fixedAccum;
@@ -42,17 +38,15 @@ namespace UnityEngine
 		// Exceptions thrown by the game's messages and coroutines: logged as the engine does, and kept here for tests.
 		public static readonly List<Exception> Errors = new List<Exception>();
 
-		class Invocation { public MonoBehaviour owner; public string method; public float at, repeat; }
-
 		public static IEnumerable<GameObject> Objects { get { return objects.Where(o => !o._destroyed).ToArray(); } }
 
 		public static void Reset()
 		{
 			foreach (var g in objects.ToArray()) if (!g._destroyed && ReferenceEquals(g._transform._parent, null)) DestroyNow(g);
 			objects.Clear(); behaviours.Clear(); colliders.Clear(); bodies.Clear(); coroutines.Clear();
-			pendingDestroy.Clear(); invokes.Clear(); contacts.Clear(); Errors.Clear();
+			pendingDestroy.Clear(); contacts.Clear(); Errors.Clear();
 			Input.ResetAll();
-			Time.deltaTime = Time.unscaledDeltaTime = Time.smoothDeltaTime = 0;
+			Time.deltaTime = Time.smoothDeltaTime = 0;
 			Time.time = Time.unscaledTime = Time.fixedTime = 0;
 			Time.frameCount = 0;
 			Time.timeScale = 1f;
@@ -69,7 +63,6 @@ namespace UnityEngine
 		static void Frame()
 		{
 			Time.frameCount++;
-			Time.unscaledDeltaTime = FrameSeconds;
 			Time.deltaTime = FrameSeconds * Time.timeScale;
 			Time.smoothDeltaTime = Time.smoothDeltaTime * 0.8f + Time.deltaTime * 0.2f;
 			if (Time.frameCount == 1) Time.smoothDeltaTime = Time.deltaTime;
@@ -94,7 +87,6 @@ namespace UnityEngine
 				RunCoroutines(c => c.wait is WaitForFixedUpdate);
 			}
 
-			RunInvokes();
 			foreach (var b in snap) if (b._started && b.isActiveAndEnabled) Message(b, "Update");
 			RunCoroutines(c => !(c.wait is WaitForEndOfFrame) && !(c.wait is WaitForFixedUpdate));
 			foreach (var b in snap) if (b._started && b.isActiveAndEnabled) Message(b, "LateUpdate");
@@ -118,8 +110,7 @@ namespace UnityEngine
 			if (t == typeof(Transform)) return g._transform;
 			if (t == typeof(RectTransform) && g._transform is RectTransform) return g._transform;
 			foreach (RequireComponent rq in t.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (var need in new[] { rq.m_Type0, rq.m_Type1, rq.m_Type2 })
-					if (need != null && g.GetComponent(need) == null) AddComponent(g, need, wake);
+				if (rq.m_Type0 != null && g.GetComponent(rq.m_Type0) == null) AddComponent(g, rq.m_Type0, wake);
 			var c = (Component)Activator.CreateInstance(t, true);
 			c._go = g;
 			if (c is RectTransform rt) { ReplaceTransform(g, rt); return rt; }
@@ -221,7 +212,7 @@ namespace UnityEngine
 
 		static void Unregister(Component c)
 		{
-			if (c is MonoBehaviour mb) { behaviours.Remove(mb); coroutines.RemoveAll(co => ReferenceEquals(co.owner, mb)); invokes.RemoveAll(i => ReferenceEquals(i.owner, mb)); }
+			if (c is MonoBehaviour mb) { behaviours.Remove(mb); coroutines.RemoveAll(co => ReferenceEquals(co.owner, mb)); }
 			else if (c is Collider col) colliders.Remove(col);
 			else if (c is Rigidbody rb) bodies.Remove(rb);
 		}
@@ -349,7 +340,7 @@ namespace UnityEngine
 			try
 			{
 				var r = m.Invoke(target, args);
-				if (r is IEnumerator e && target is MonoBehaviour mb) StartCoroutine(mb, e, null);
+				if (r is IEnumerator e && target is MonoBehaviour mb) StartCoroutine(mb, e);
 			}
 			catch (TargetInvocationException ex) { Fail(ex.InnerException ?? ex); }
 			catch (ArgumentException ex) { Fail(ex); }
@@ -367,7 +358,7 @@ namespace UnityEngine
 
 		// ---- coroutines
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null) return null;
 			if (owner._destroyed || !owner._go.activeInHierarchy)
@@ -375,17 +366,11 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			var c = new Coroutine { owner = owner, root = routine, methodName = methodName };
+			var c = new Coroutine { owner = owner };
 			c.stack.Push(routine);
 			coroutines.Add(c);
 			Advance(c);
 			return c;
-		}
-
-		internal static void StopCoroutines(MonoBehaviour owner, Func<Coroutine, bool> which)
-		{
-			foreach (var c in coroutines.ToArray())
-				if (ReferenceEquals(c.owner, owner) && which(c)) { c.done = true; coroutines.Remove(c); }
 		}
 
 		static void Advance(Coroutine c)
@@ -431,25 +416,6 @@ namespace UnityEngine
 			}
 		}
 
-		// ---- Invoke
-
-		internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
-		{
-			invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + Math.Max(0f, time), repeat = repeat });
-		}
-		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => ReferenceEquals(i.owner, owner) && (method == null || i.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Exists(i => ReferenceEquals(i.owner, owner) && (method == null || i.method == method)); }
-
-		static void RunInvokes()
-		{
-			foreach (var i in invokes.ToArray())
-			{
-				if (i.at > Time.time || !invokes.Contains(i)) continue;
-				if (i.repeat > 0) i.at += i.repeat; else invokes.Remove(i);
-				if (!i.owner._destroyed && i.owner._go.activeInHierarchy) Message(i.owner, i.method);
-			}
-		}
-
 		// ---- trigger and collision messages from overlapping world bounds
 
 		static void Contacts()
@@ -475,7 +441,7 @@ namespace UnityEngine
 				if (prev.Contains(p)) continue;
 				var (a, b) = p;
 				if (a.isTrigger || b.isTrigger) { Send(a._go, "OnTriggerEnter", b); Send(b._go, "OnTriggerEnter", a); }
-				else { Send(a._go, "OnCollisionEnter", new Collision(b, a)); Send(b._go, "OnCollisionEnter", new Collision(a, b)); }
+				else { Send(a._go, "OnCollisionEnter", new Collision()); Send(b._go, "OnCollisionEnter", new Collision()); }
 			}
 			foreach (var p in prev)
 			{
@@ -483,7 +449,7 @@ namespace UnityEngine
 				var (a, b) = p;
 				if (!a.isActiveCollider || !b.isActiveCollider) continue;
 				if (a.isTrigger || b.isTrigger) { Send(a._go, "OnTriggerExit", b); Send(b._go, "OnTriggerExit", a); }
-				else { Send(a._go, "OnCollisionExit", new Collision(b, a)); Send(b._go, "OnCollisionExit", new Collision(a, b)); }
+				else { Send(a._go, "OnCollisionExit", new Collision()); Send(b._go, "OnCollisionExit", new Collision()); }
 			}
 		}
 	}

@@ -1,10 +1,10 @@
-// Stand-in for the game engine's colliders and bodies (UnityEngine Collider, BoxCollider, SphereCollider, Collision, Rigidbody): world bounds only, overlaps turned into trigger/collision messages by EngineLoop; headless, for this project's build, start and tests.
+// Stand-in for the game engine's colliders and bodies (UnityEngine Collider, BoxCollider, Collision, Rigidbody): world bounds only, overlaps turned into trigger/collision messages by EngineLoop; headless, for this project's build, start and tests.
 using System;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
-	public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezePosition = 14, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezeRotation = 112, FreezeAll = 126 }
+	public enum ForceMode { Force = 0, Impulse = 1, Acceleration = 5 }
+	public enum RigidbodyConstraints { FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotation = 112 }
 
 	internal static class Geo
 	{
@@ -24,11 +24,8 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public Material sharedMaterial;
 		internal bool isActiveCollider { get { return !_destroyed && enabled && _go.activeInHierarchy; } }
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
-		public Vector3 ClosestPointOnBounds(Vector3 p) { return bounds.ClosestPoint(p); }
 	}
 
 	public sealed class BoxCollider : Collider
@@ -38,90 +35,17 @@ namespace UnityEngine
 		public override Bounds bounds { get { return Geo.WorldBounds(transform, center, size); } }
 	}
 
-	public sealed class SphereCollider : Collider
-	{
-		public Vector3 center = Vector3.zero;
-		public float radius = 0.5f;
-		public override Bounds bounds
-		{
-			get
-			{
-				Vector3 s = transform.lossyScale;
-				float r = radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
-				return new Bounds(transform.TransformPoint(center), new Vector3(r, r, r) * 2f);
-			}
-		}
-	}
-
-	public sealed class CapsuleCollider : Collider
-	{
-		public Vector3 center = Vector3.zero;
-		public float radius = 0.5f, height = 2f;
-		public int direction = 1;
-		public override Bounds bounds
-		{
-			get
-			{
-				Vector3 size = new Vector3(radius * 2, radius * 2, radius * 2);
-				size[direction] = Math.Max(height, radius * 2);
-				return Geo.WorldBounds(transform, center, size);
-			}
-		}
-	}
-
-	public sealed class MeshCollider : Collider
-	{
-		public Mesh sharedMesh;
-		public bool convex;
-		public override Bounds bounds
-		{
-			get
-			{
-				Mesh m = sharedMesh ?? GetComponent<MeshFilter>()?.sharedMesh;
-				return m == null ? base.bounds : Geo.WorldBounds(transform, m.bounds.center, m.bounds.size);
-			}
-		}
-	}
-
-	public struct ContactPoint
-	{
-		public Vector3 point, normal;
-		public Collider thisCollider, otherCollider;
-	}
-
-	public class Collision
-	{
-		public Collision(Collider other, Collider self)
-		{
-			collider = other;
-			Vector3 p = self.bounds.ClosestPoint(other.bounds.center);
-			contacts = new[] { new ContactPoint { point = p, normal = (self.bounds.center - other.bounds.center).normalized, thisCollider = self, otherCollider = other } };
-			var a = self.attachedRigidbody; var b = other.attachedRigidbody;
-			relativeVelocity = (b != null ? b.velocity : Vector3.zero) - (a != null ? a.velocity : Vector3.zero);
-		}
-		public readonly Collider collider;
-		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
-		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
-		public readonly ContactPoint[] contacts;
-		public readonly Vector3 relativeVelocity;
-	}
+	public class Collision { }
 
 	// A plain body: forces change velocity, velocity moves the body each fixed step. No solver and no ground, so gravity is
-	// not applied (a body would fall for ever); useGravity is kept as state.
+	// not applied (a body would fall for ever).
 	public sealed class Rigidbody : Component
 	{
-		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 		public Vector3 velocity, angularVelocity;
-		public float mass = 1f, drag, angularDrag = 0.05f;
-		public bool useGravity = true, isKinematic, detectCollisions = true, freezeRotation;
+		public float mass = 1f, drag;
+		public bool isKinematic, freezeRotation;
 		public RigidbodyConstraints constraints;
-		public Vector3 centerOfMass;
-		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		bool sleeping;
-		public void MovePosition(Vector3 p) { transform.position = p; }
-		public void MoveRotation(Quaternion r) { transform.rotation = r; }
 		public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force)
 		{
 			sleeping = false;
@@ -134,21 +58,6 @@ namespace UnityEngine
 				default: velocity += f; break;
 			}
 		}
-		public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddForce(new Vector3(x, y, z), mode); }
-		public void AddRelativeForce(Vector3 f, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(f), mode); }
-		public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force) { angularVelocity += mode == ForceMode.Impulse || mode == ForceMode.VelocityChange ? t / (mode == ForceMode.Impulse ? mass : 1f) : t * Time.fixedDeltaTime / (mode == ForceMode.Force ? mass : 1f); }
-		public void AddExplosionForce(float force, Vector3 pos, float radius, float upwardsModifier = 0f, ForceMode mode = ForceMode.Force)
-		{
-			Vector3 d = transform.position - pos;
-			float dist = d.magnitude;
-			if (radius > 0 && dist > radius) return;
-			float k = radius > 0 ? 1f - dist / radius : 1f;
-			Vector3 dir = (dist > 1e-5f ? d / dist : Vector3.up) + Vector3.up * upwardsModifier;
-			AddForce(dir.normalized * force * k, mode);
-		}
-		public void Sleep() { sleeping = true; velocity = angularVelocity = Vector3.zero; }
-		public void WakeUp() { sleeping = false; }
-		public bool IsSleeping() { return sleeping; }
 
 		internal void Integrate(float dt)
 		{

@@ -7,8 +7,6 @@ using System.Text;
 
 namespace UnityEngine
 {
-	public class PlayerPrefsException : Exception { public PlayerPrefsException(string m) : base(m) { } }
-
 	// File format: one entry a line, "<i|f|s><TAB><key><TAB><value>", with \\, \t, \n and \r escaped in key and value.
 	public static class PlayerPrefs
 	{
@@ -99,9 +97,7 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { Set(key, 's', value ?? ""); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { return TryGet(key, 'i', out var v) ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue; }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
 		public static float GetFloat(string key, float defaultValue) { return TryGet(key, 'f', out var v) ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue; }
-		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return TryGet(key, 's', out var v) ? v : defaultValue; }
 		public static bool HasKey(string key) { lock (gate) return key != null && D.ContainsKey(key); }
 		public static void DeleteKey(string key) { lock (gate) { if (key != null && D.Remove(key)) dirty = true; } }

@@ -12,11 +12,8 @@ namespace UnityEngine
 	public class TextAsset : Object
 	{
 		readonly byte[] _bytes;
-		public TextAsset() : this("") { }
-		public TextAsset(string text) { _bytes = Encoding.UTF8.GetBytes(text ?? ""); }
 		internal TextAsset(byte[] data) { _bytes = data; }
 		public string text { get { return WWW.Decode(_bytes); } }
-		public byte[] bytes { get { return (byte[])_bytes.Clone(); } }
 		public override string ToString() { return text; }
 	}
 
@@ -76,7 +73,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
 		public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).Cast<T>().ToArray(); }
 		public static Object[] LoadAll(string path, Type systemTypeInstance)
 		{
@@ -94,15 +90,6 @@ namespace UnityEngine
 		{
 			foreach (var k in cache.Where(kv => ReferenceEquals(kv.Value, assetToUnload)).Select(kv => kv.Key).ToArray()) cache.Remove(k);
 		}
-		public static void UnloadUnusedAssets() { }
-	}
-
-	public sealed class WWWForm
-	{
-		readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
-		public void AddField(string fieldName, string value) { fields.Add(new KeyValuePair<string, string>(fieldName, value)); }
-		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-		public byte[] data { get { return Encoding.UTF8.GetBytes(string.Join("&", fields.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value)))); } }
 	}
 
 	public class WWW : CustomYieldInstruction, IDisposable
@@ -111,15 +98,12 @@ namespace UnityEngine
 		readonly Task task;
 		byte[] _bytes;
 		string _error;
-		public readonly string url;
 		public Dictionary<string, string> responseHeaders = new Dictionary<string, string>();
 
 		public WWW(string url) : this(url, (byte[])null) { }
-		public WWW(string url, WWWForm form) : this(url, form.data) { }
 		public WWW(string url, byte[] postData) : this(url, postData, null) { }
 		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
 		{
-			this.url = url;
 			Uri uri;
 			if (!Uri.TryCreate(url, UriKind.Absolute, out uri)) { _error = "Malformed URL: " + url; task = Task.CompletedTask; return; }
 			if (uri.IsFile)
@@ -158,15 +142,9 @@ namespace UnityEngine
 
 		internal void WaitForCompletion() { try { task.Wait(TimeSpan.FromSeconds(35)); } catch (AggregateException) { } }
 		public bool isDone { get { return task.IsCompleted; } }
-		public float progress { get { return isDone ? 1f : 0f; } }
 		public override bool keepWaiting { get { return !isDone; } }
 		public string error { get { return isDone ? _error : null; } }
-		public byte[] bytes { get { return isDone && _bytes != null ? _bytes : new byte[0]; } }
 		public string text { get { return isDone ? Decode(_bytes) : ""; } }
-		public int bytesDownloaded { get { return bytes.Length; } }
-		public Texture2D texture { get { return Texture2D.FromBytes(bytes); } }
-		public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
-		public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
 		public void Dispose() { }
 	}
 }
