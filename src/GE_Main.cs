@@ -30,9 +30,13 @@ public class GE_Main : MonoBehaviour {
 	public bool useEveryplayOverride = true;
 
 	/// <summary>
-	/// Set by the daily rewards screen; the next frame pays the day's reward once.
+	/// Set by the daily rewards screen with the days it read before its check-in, and whether the
+	/// last check-in was 24 hours or more before; the next frame pays those days once, or starts a
+	/// new streak.
 	/// </summary>
 	public bool checkinUpdateSequenceEnabled = false;
+	public int checkinDays = 0;
+	public bool checkinStreakBroken = false;
 
 	/// <summary>
 	/// Seconds since the last full-screen ad.
@@ -64,6 +68,13 @@ public class GE_Main : MonoBehaviour {
 		// The sheets refresh from the sheet server; the built-in rows serve until they arrive.
 		Data.Reload( null );
 
+		// The tunable settings come from the settings server; the stored or default values serve
+		// until they arrive.
+		string serverDataURL = System.Environment.GetEnvironmentVariable( "SERVER_DATA_URL" );
+		MGServerData serverData = new GameObject( "MGServerData" ).AddComponent<MGServerData>();
+		serverData.transform.SetParent( transform, false );
+		if ( !string.IsNullOrEmpty( serverDataURL ) ) serverData.loadData( serverDataURL );
+
 		GE_GameSettings.timesOpenedGame++;
 		GE_GameSettings.init();
 		GE_GameSettings.registerAchievements();
@@ -80,6 +91,16 @@ public class GE_Main : MonoBehaviour {
 		assetsObj.transform.SetParent( transform, false );
 		assetsObj.AddComponent<GE_Assets>();
 		assetsObj.AddComponent<GE_Timer>();
+
+		// A new player is given a first car, one of those nothing else unlocks.
+		if ( MGLocalStorage.getString( "firstCar", string.Empty ) == string.Empty ) {
+			System.Collections.Generic.List<string> freeCars = new System.Collections.Generic.List<string>();
+			foreach ( DataTypes.Cars row in Data.Cars ) if ( row.IsFreeButLocked() ) freeCars.Add( row.DataID );
+			string firstCar = freeCars[Random.Range( 0, freeCars.Count )];
+			GE_GameSettings.unlockCar( firstCar );
+			GE_GameSettings.numCarsOwned++;
+			MGLocalStorage.setString( "firstCar", firstCar );
+		}
 
 		// The engine has its own object, which the coin doubler turns off and on.
 		new GameObject( "GE_GameEngine" ).AddComponent<GE_GameEngine>();
@@ -104,7 +125,8 @@ public class GE_Main : MonoBehaviour {
 
 		if ( checkinUpdateSequenceEnabled ) {
 			checkinUpdateSequenceEnabled = false;
-			GE_GameSettings.giveDailyReward( GE_GameSettings.GetDaysSinceLastPlayed() );
+			if ( checkinStreakBroken ) GE_GameSettings.resetDailyRewardsAnchorPoint();
+			else GE_GameSettings.giveDailyReward( checkinDays );
 		}
 	}
 

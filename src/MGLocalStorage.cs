@@ -41,11 +41,15 @@ public class MGLocalStorage
     public static void setSaveSlot(int inSlot)
     {
     	_saveSlot = inSlot;
-    	// The caches hold the old slot's values under bare keys, so they have to be dropped when
-    	// the slot changes.
+    	// The caches and key lists hold the old slot's values and keys under bare keys, so they
+    	// have to be dropped when the slot changes, and the new slot's keys listed.
     	_localStringCache.Clear();
     	_localFloatCache.Clear();
     	_localIntCache.Clear();
+    	_floatEntries.Clear();
+		_intEntries.Clear();
+		_stringEntries.Clear();
+		precacheValueKeys();
     }
 
     public static int getCurrentSaveSlot()

@@ -307,7 +307,7 @@ public void stopSoundByName(string inName)
 		
 		_currentMusic = inMusic;
 		
-		_musicSource.loop = true;
+		_musicSource.loop = doLoop;
 		
 		_musicSource.clip = (Resources.Load ("music/" + inMusic)as AudioClip);
 		

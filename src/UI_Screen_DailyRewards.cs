@@ -28,6 +28,8 @@ public class UI_Screen_DailyRewards : UI_Screen_Thumbdrift_Base
 		
 		// grab values.
 		int _days = GE_GameSettings.GetDaysSinceLastPlayed();
+		GE_Main.instance.checkinDays = _days;
+		GE_Main.instance.checkinStreakBroken = GE_GameSettings.timeSinceDailyLastRewardsCheckin.TotalHours >= 24;
 		
 		// re-set user's record.
 		GE_GameSettings.updateDailyRewardsCheckin();

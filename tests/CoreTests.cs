@@ -273,7 +273,7 @@ public class CoreTests
 		GE_GameSettings.unlockCar(free.DataID);
 		Assert.True(GE_GameSettings.isCarOwned(free.DataID));
 		Assert.Equal(locked - 1, GE_Assets.instance.getNumNormalLockedCars());
-		Assert.Equal(GE_GameSettings.baseCarCost, GE_GameSettings.carCost);    // the count is the caller's
+		Assert.Equal(GE_GameSettings.baseCarCost + GE_GameSettings.carCostIncrease, GE_GameSettings.carCost);    // the first car only: the count is the caller's
 		GE_GameSettings.numCarsOwned = 3;
 		Assert.Equal(280, GE_GameSettings.carCost);
 		Assert.Equal("ShockMansionWats", GE_GameSettings.TryUnlockCar("shockin"));
@@ -353,6 +353,21 @@ public class CoreTests
 		Assert.Equal(string.Empty, MGLocalStorage.getString("name"));
 		Assert.Equal(7, MGLocalStorage.getGlobalInt("device"));
 		Assert.DoesNotContain("coins", MGLocalStorage.getIntKeys());
+
+		// A key slot 0 used is listed for slot 1 too, so slot 1's delete removes it, restart or not.
+		MGLocalStorage.setInt("lives", 3);
+		MGLocalStorage.setSaveSlot(1);
+		MGLocalStorage.setInt("lives", 8);
+		MGLocalStorage.setString("name", "Bo");
+		Harness.Restart();
+		MGLocalStorage.setSaveSlot(1);
+		MGLocalStorage.deleteCurrentSlot();
+		Harness.Restart();
+		MGLocalStorage.setSaveSlot(1);
+		Assert.Equal(0, MGLocalStorage.getInt("lives"));
+		Assert.Equal(string.Empty, MGLocalStorage.getString("name"));
+		MGLocalStorage.setSaveSlot(0);
+		Assert.Equal(3, MGLocalStorage.getInt("lives"));
 	}
 
 	// ---- sound
@@ -372,6 +387,9 @@ public class CoreTests
 		sm.setMusic("td_menuloop");
 		Assert.Same(clip, music.clip);
 		sm.stopMusic();
+		Assert.False(music.isPlaying);
+		sm.setMusic("td_menuloop", false);                       // played once, it ends with its clip
+		EngineLoop.Run(music.clip.length + 0.5f);
 		Assert.False(music.isPlaying);
 		MGSoundObj up = sm.getSoundObjByName("UI_btnUp");
 		sm.ChangeVolume(0.5f);

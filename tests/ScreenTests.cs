@@ -170,6 +170,20 @@ public class ScreenTests
 		// back along the trail, on which reopening daily rewards went back to its first place
 		Back();
 		Assert.IsType<UI_Screen_Launch>(Harness.Screen);
+
+		// after a missed day: no row lit, nothing paid, and a new streak starts with this visit
+		coins = GE_GameSettings.numCoins;
+		MGLocalStorage.setString("dailyRewardsAnchor", DateTime.Now.AddHours(-75).ToString());
+		MGLocalStorage.setString("dailyRewardsCheckin", DateTime.Now.AddHours(-30).ToString());
+		Open<UI_Screen_DailyRewards>();
+		Assert.DoesNotContain(Sprites("gDailyRow"), r => r.GetComponent<MeshFilter>().mesh.colors[0] == gold);
+		Assert.Equal(coins, GE_GameSettings.numCoins);
+		Assert.True((DateTime.Now - DateTime.Parse(MGLocalStorage.getString("dailyRewardsAnchor"))).TotalMinutes < 1);
+		Assert.Equal(0, MGLocalStorage.getInt("dailyRewardSequence"));
+		string anchor = MGLocalStorage.getString("dailyRewardsAnchor");
+		Open<UI_Screen_DailyRewards>();                            // again the same day
+		Assert.Equal(coins, GE_GameSettings.numCoins);
+		Assert.Equal(anchor, MGLocalStorage.getString("dailyRewardsAnchor"));
 	}
 
 	// ---- 6. did share
@@ -378,6 +392,30 @@ public class ScreenTests
 		Open<UI_Screen_LevelSelect>();
 		Back();
 		Assert.IsType<UI_Screen_MainMenu>(Harness.Screen);
+	}
+
+	[Fact]
+	public void NewPlayerGetsAFirstCarThatLevelSelectShowsAndStartsARunWith()
+	{
+		Harness.Boot();
+		string first = MGLocalStorage.getString("firstCar");
+		MGMenuSystem.instance.openUIScreen<UI_Screen_LevelSelect>();
+		Program.Wait(2);
+		Assert.IsType<UI_Screen_LevelSelect>(Harness.Screen);
+		Assert.Contains(GE_Assets.instance.loadedCars[first].carDisplayName, Texts());
+		TapOn(Sprites("gGKBanner")[0]);
+		Program.Wait(0.5f);
+		Assert.IsType<UI_Screen_Gameplay>(Harness.Screen);
+		Assert.Equal(first, GE_GameEngine.instance.activeCar.carDataID);
+
+		Assert.True(GE_GameSettings.isCarOwned(first));
+		Assert.Equal(1, GE_GameSettings.numCarsOwned);
+		MGLocalStorage.setInt("carOwned_" + first, 0);
+		Assert.True(Data.Cars[first].IsFreeButLocked());
+		GE_GameSettings.unlockCar(first);
+		Harness.Restart();
+		Assert.Equal(first, MGLocalStorage.getString("firstCar"));
+		Assert.Equal(1, GE_GameSettings.numCarsOwned);
 	}
 
 	// ---- 13. replay

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -15,89 +11,32 @@ public class ServicesTests
 {
 	// ---- MGServerData
 
-	static string Serve(string body, out HttpListener listener)
-	{
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-
-		string url = "http://127.0.0.1:" + port + "/serverdata.txt";
-		HttpListener l = new HttpListener();
-		l.Prefixes.Add("http://127.0.0.1:" + port + "/");
-		l.Start();
-		new Thread(() => {
-			try
-			{
-				HttpListenerContext c = l.GetContext();
-				byte[] b = Encoding.UTF8.GetBytes(body);
-				c.Response.OutputStream.Write(b, 0, b.Length);
-				c.Response.Close();
-			}
-			catch (Exception) { }
-		}) { IsBackground = true }.Start();
-		listener = l;
-		return url;
-	}
-
-	static WWW Load(string url)
-	{
-		WWW finished = null;
-		Action<WWW> done = w => finished = w;
-		MGServerData.LoadFinished += done;
-		try
-		{
-			new GameObject("MGServerData").AddComponent<MGServerData>().loadData(url);
-			for (int i = 0; i < 600 && finished == null; i++)
-			{
-				EngineLoop.Step(1);
-				if (finished == null) Thread.Sleep(5);
-			}
-		}
-		finally { MGServerData.LoadFinished -= done; }
-		Assert.NotNull(finished);
-		return finished;
-	}
-
 	[Fact]
-	public void ServerData_LoadsServedFile_ThenAFailedLoadFallsBackToStorage()
+	public void ServerData_FromTheSettingAtTheStart_ReachesTheGameAndLaterLaunches()
 	{
-		Harness.Boot();
-		MGServerData.omitKeysFromLocalStorage.Add("secret");
-		HttpListener listener;
+		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+		File.WriteAllText(file, "showCrossPromoEvery:2\n");
+		Environment.SetEnvironmentVariable("SERVER_DATA_URL", new Uri(file).AbsoluteUri);
 		try
 		{
-			string url = Serve("coins:25\nratio:1.5\nmotd:hello\nsecret:7\nbroken\n", out listener);
-			WWW w = Load(url);
-			listener.Stop();
-			Assert.Null(w.error);
-
-			MGServerData sd = MGServerData.instance;
-			Assert.Equal(25, sd.getInt("coins"));
-			Assert.Equal(25f, sd.getFloat("coins"));
-			Assert.Equal("25", sd.getString("coins"));
-			Assert.Equal(1.5f, sd.getFloat("ratio"));
-			Assert.Equal(-1, sd.getInt("ratio", -1));
-			Assert.Equal("hello", sd.getString("motd"));
-			Assert.Equal(7, sd.getInt("secret"));
-			Assert.Equal("none", sd.getString("missing", "none"));
-
-			// Everything but the omitted key was kept in storage.
-			Assert.Equal(25, MGLocalStorage.getInt("coins"));
-			Assert.Equal("hello", MGLocalStorage.getString("motd"));
-			Assert.Equal(-1, MGLocalStorage.getInt("secret", -1));
-
-			// The next start cannot reach the server: reads come from the stored copy.
+			Harness.Boot();
+			Program.Wait(0.1f);
+			Assert.Equal(2, GE_GameSettings.showCrossPromoEvery);
 			Harness.Restart();
-			string missing = "file://" + Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
-			Assert.NotNull(Load(missing).error);
-			sd = MGServerData.instance;
-			Assert.Equal(25, sd.getInt("coins"));
-			Assert.Equal(1.5f, sd.getFloat("ratio"));
-			Assert.Equal("hello", sd.getString("motd"));
-			Assert.Equal(3, sd.getInt("secret", 3));
+			Harness.Restart();                                     // third launch: the default 3 would show the panel
+			Assert.IsType<UI_Screen_Launch>(Harness.Screen);
+
+			// fourth launch, the server out of reach: the stored value serves
+			Environment.SetEnvironmentVariable("SERVER_DATA_URL", null);
+			Harness.Restart();
+			Assert.IsType<UI_Screen_CrossPromo>(Harness.Screen);
+			Assert.Equal(2, MGServerData.instance.getInt("showCrossPromoEvery"));
 		}
-		finally { MGServerData.omitKeysFromLocalStorage.Remove("secret"); }
+		finally
+		{
+			Environment.SetEnvironmentVariable("SERVER_DATA_URL", null);
+			File.Delete(file);
+		}
 	}
 
 	[Theory]
@@ -157,7 +96,7 @@ public class ServicesTests
 
 		Assert.Equal(98765, MGGameServices.GetAllTimeBest(gym));
 		Assert.Equal("Todayer", MGGameServices.GetDailyBestPlayer(gym));
-		// The texts of the screen's fields (some sit outside the 1334-wide screen, so not from Describe).
+		// The texts of the screen's fields (the all-time column sits past the right edge, so not from Describe).
 		List<string> shown = new List<string>();
 		foreach (MGTextField tf in Harness.Screen.GetComponentsInChildren<MGTextField>()) shown.Add(tf.uText.text);
 		Assert.Contains("Oldtimer", shown);

@@ -16,8 +16,8 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width { get; private set; } = 1334;
-		public static int height { get; private set; } = 750;
+		public static int width { get; private set; } = 750;
+		public static int height { get; private set; } = 1334;
 		public static float dpi { get; set; } = 326f;
 	}
 

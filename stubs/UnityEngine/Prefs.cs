@@ -81,24 +81,17 @@ namespace UnityEngine
 		}
 
 		static void Set(string key, char type, string value) { lock (gate) { D[key] = (type, value); dirty = true; } }
-		static bool TryGet(string key, char type, out string value)
-		{
-			lock (gate)
-			{
-				value = null;
-				if (key == null || !D.TryGetValue(key, out var e) || e.Item1 != type) return false;
-				value = e.Item2;
-				return true;
-			}
-		}
+		// A key holds one value, the last one set; it reads back under any type it parses as (the
+		// game stores a server value as int, float and then string under one key, and reads the int).
+		static string Get(string key) { lock (gate) return key != null && D.TryGetValue(key, out var e) ? e.Item2 : null; }
 
 		public static void SetInt(string key, int value) { Set(key, 'i', value.ToString(CultureInfo.InvariantCulture)); }
 		public static void SetFloat(string key, float value) { Set(key, 'f', value.ToString("R", CultureInfo.InvariantCulture)); }
 		public static void SetString(string key, string value) { Set(key, 's', value ?? ""); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static int GetInt(string key, int defaultValue) { return TryGet(key, 'i', out var v) ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue; }
-		public static float GetFloat(string key, float defaultValue) { return TryGet(key, 'f', out var v) ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue; }
-		public static string GetString(string key, string defaultValue) { return TryGet(key, 's', out var v) ? v : defaultValue; }
+		public static int GetInt(string key, int defaultValue) { return int.TryParse(Get(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : defaultValue; }
+		public static float GetFloat(string key, float defaultValue) { return float.TryParse(Get(key), NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : defaultValue; }
+		public static string GetString(string key, string defaultValue) { return Get(key) ?? defaultValue; }
 		public static bool HasKey(string key) { lock (gate) return key != null && D.ContainsKey(key); }
 		public static void DeleteKey(string key) { lock (gate) { if (key != null && D.Remove(key)) dirty = true; } }
 		public static void DeleteAll() { lock (gate) { D.Clear(); dirty = true; } }
