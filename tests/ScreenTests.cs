@@ -411,7 +411,7 @@ public class ScreenTests
 		Assert.True(GE_GameSettings.isCarOwned(first));
 		Assert.Equal(1, GE_GameSettings.numCarsOwned);
 		MGLocalStorage.setInt("carOwned_" + first, 0);
-		Assert.True(Data.Cars[first].IsFreeButLocked());
+		Assert.True(Data.Cars.ToArray().First(r => r.DataID == first).IsFreeButLocked());
 		GE_GameSettings.unlockCar(first);
 		Harness.Restart();
 		Assert.Equal(first, MGLocalStorage.getString("firstCar"));
