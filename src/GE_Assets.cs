@@ -95,16 +95,20 @@ public class GE_Assets : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The cars nothing but the free-car countdown can unlock that are still locked.
+	/// The DataIDs of the cars nothing but the free-car countdown can unlock that are still locked.
 	/// </summary>
-	public int getNumNormalLockedCars () {
-		int num = 0;
+	public List<string> getNormalLockedCars () {
+		List<string> cars = new List<string>();
 
 		foreach ( DataTypes.Cars row in Data.Cars ) {
-			if ( loadedCars.ContainsKey( row.DataID ) && row.IsFreeButLocked() ) num++;
+			if ( loadedCars.ContainsKey( row.DataID ) && row.IsFreeButLocked() ) cars.Add( row.DataID );
 		}
 
-		return num;
+		return cars;
+	}
+
+	public int getNumNormalLockedCars () {
+		return getNormalLockedCars().Count;
 	}
 
 	/// <summary>

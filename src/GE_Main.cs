@@ -52,7 +52,6 @@ public class GE_Main : MonoBehaviour {
 	void Start () {
 
 		MGLocalStorage.setSaveSlot( 0 );
-		MGLocalStorage.precacheValueKeys();
 
 		MGDeviceData.init();
 		MGTime.Init();
@@ -94,8 +93,7 @@ public class GE_Main : MonoBehaviour {
 
 		// A new player is given a first car, one of those nothing else unlocks.
 		if ( MGLocalStorage.getString( "firstCar", string.Empty ) == string.Empty ) {
-			System.Collections.Generic.List<string> freeCars = new System.Collections.Generic.List<string>();
-			foreach ( DataTypes.Cars row in Data.Cars ) if ( row.IsFreeButLocked() ) freeCars.Add( row.DataID );
+			System.Collections.Generic.List<string> freeCars = GE_Assets.instance.getNormalLockedCars();
 			string firstCar = freeCars[Random.Range( 0, freeCars.Count )];
 			GE_GameSettings.unlockCar( firstCar );
 			GE_GameSettings.numCarsOwned++;

@@ -122,9 +122,7 @@ public class MGServerData : MonoBehaviour
 
     public int getInt(string key, int defaultVal = 0, bool warnIfMissing = false)
     {
-        // The three stores share one storage key and the string is written last, so the stored text is parsed.
-        int storedInt;
-        if (!_didLoad)return Int32.TryParse(MGLocalStorage.getString(key), out storedInt) ? storedInt : defaultVal;
+        if (!_didLoad)return MGLocalStorage.getInt(key, defaultVal);
 
         if (_intVals.ContainsKey(key))
         {
@@ -139,8 +137,7 @@ public class MGServerData : MonoBehaviour
 
     public float getFloat(string key, float defaultVal = 0, bool warnIfMissing = false)
     {
-        float storedFloat;
-        if (!_didLoad)return float.TryParse(MGLocalStorage.getString(key), out storedFloat) ? storedFloat : defaultVal;
+        if (!_didLoad)return MGLocalStorage.getFloat(key, defaultVal);
 
         if (_floatVals.ContainsKey(key))
         {
