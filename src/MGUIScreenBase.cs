@@ -352,8 +352,10 @@ public class MGUIScreenBase : MGBaseObject
 		{
 			return false;
 		}
-		Bounds b = uii.collider.bounds;
-		return worldPosition.x >= b.min.x && worldPosition.x <= b.max.x && worldPosition.y >= b.min.y && worldPosition.y <= b.max.y;
+		// hit in the collider's own (possibly turned) frame, as a box collider is
+		Vector3 p = uii.collider.transform.InverseTransformPoint(worldPosition) - uii.collider.center;
+		Vector3 h = uii.collider.size * 0.5f;
+		return Mathf.Abs(p.x) <= h.x && Mathf.Abs(p.y) <= h.y;
 	}
 
 	// the interactions under the point, nearest the camera (lowest z) first

@@ -392,6 +392,13 @@ public class ScreenTests
 		Open<UI_Screen_LevelSelect>();
 		Back();
 		Assert.IsType<UI_Screen_MainMenu>(Harness.Screen);
+
+		// with every level open, a turned banner takes only its own taps
+		GE_GameSettings.addToTotalDistance(GE_GameSettings.distanceRequiredForIce * 10);
+		Open<UI_Screen_LevelSelect>();
+		TapOn(Sprites("gCityBanner")[0]);
+		Program.Wait(0.5f);
+		Assert.Equal(LEVEL_TYPE.city, GE_GameEngine.instance.levelType);
 	}
 
 	[Fact]
@@ -403,6 +410,8 @@ public class ScreenTests
 		Program.Wait(2);
 		Assert.IsType<UI_Screen_LevelSelect>(Harness.Screen);
 		Assert.Contains(GE_Assets.instance.loadedCars[first].carDisplayName, Texts());
+		TapOn(Sprites("gForestBanner")[0]);
+		Assert.IsType<UI_Screen_LevelSelect>(Harness.Screen);
 		TapOn(Sprites("gGKBanner")[0]);
 		Program.Wait(0.5f);
 		Assert.IsType<UI_Screen_Gameplay>(Harness.Screen);
