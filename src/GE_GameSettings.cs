@@ -883,17 +883,17 @@ public class GE_GameSettings  {
         } }
 
     static public bool hasHitSnowman {
-        get { return MGLocalStorage.getInt("hasHitSnowman", 0) == 0; }
+        get { return MGLocalStorage.getInt("hasHitSnowman", 0) == 1; }
         set { MGLocalStorage.setInt("hasHitSnowman", value ? 1 : 0); }
     }
 
     static public bool hasHitBoulder {
-        get { return MGLocalStorage.getInt("hasHitBoulder", 0) == 0; }
+        get { return MGLocalStorage.getInt("hasHitBoulder", 0) == 1; }
         set { MGLocalStorage.setInt("hasHitBoulder", value ? 1 : 0); }
     }
 
     static public bool hasHitCow {
-        get { return MGLocalStorage.getInt("hasHitCow", 0) == 0; }
+        get { return MGLocalStorage.getInt("hasHitCow", 0) == 1; }
         set { MGLocalStorage.setInt("hasHitCow", value ? 1 : 0); }
     }
 

@@ -107,7 +107,7 @@ public class MGCloudSave
 		if (kvpChunks.Length>2) {
 			kvpResults = kvpChunks[2].Split(kvpParts,System.StringSplitOptions.None);
 			foreach (string kvp in kvpResults) {
-				string[] kv = kvp.Split(new char[]{':'});
+				string[] kv = kvp.Split(new char[]{':'}, 2);
 				if (kv.Length>1) {
 					// Strings are always overwritten; the higher-only rule does not apply.
 					MGLocalStorage.setString(kv[0],kv[1]);

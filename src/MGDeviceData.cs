@@ -30,18 +30,15 @@ public class MGDeviceData {
 		if(_dpi > 72) _deltaScale = 72/_dpi;
 		if(Screen.height > Screen.width)
 		{
-			// Both operands are ints, so this is integer division: a width of 1080 gives 1, not
-			// 1.46.
-			_differenceFromNormalFormFactor = 1580/Screen.width;
+			// A width of 1080 gives about 1.46.
+			_differenceFromNormalFormFactor = 1580f/Screen.width;
 			if(_differenceFromNormalFormFactor < 1) _differenceFromNormalFormFactor = 1;
 			
 		}
 
 		float diagonal = Screen.width*Screen.width + Screen.height*Screen.height;
 		diagonal = Mathf.Sqrt(diagonal);
-		// Uses the raw Screen.dpi, not _dpi, so a reported dpi of 0 gives infinity and counts as a
-		// tablet.
-		_isTablet = ( diagonal / Screen.dpi > 7 );
+		_isTablet = ( diagonal / _dpi > 7 );
 	}
 
 	public static float differenceFromNormalFormFactor

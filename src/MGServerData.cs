@@ -82,7 +82,7 @@ public class MGServerData : MonoBehaviour
 
     /// <summary>
     /// One value may be stored under all three types: "5" fills the int, float and string maps. The
-    /// first value seen for a key wins in memory, while storage is overwritten every time.
+    /// last value seen for a key wins, in memory as in storage. Decimals are read with a dot.
     /// </summary>
     private void parseServerVal(string key, string val, bool storeLocal = true)
     {
@@ -90,18 +90,18 @@ public class MGServerData : MonoBehaviour
         int intVal = 0;
         if (Int32.TryParse(val, out intVal))
         {
-            if (!_intVals.ContainsKey(key)) _intVals.Add(key, intVal);
+            _intVals[key] = intVal;
             if (storeLocal) MGLocalStorage.setInt(key, intVal);
         }
 
         float floatVal = 0;
-        if (float.TryParse(val, out floatVal))
+        if (float.TryParse(val, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatVal))
         {
-            if (!_floatVals.ContainsKey(key)) _floatVals.Add(key, floatVal);
+            _floatVals[key] = floatVal;
             if (storeLocal) MGLocalStorage.setFloat(key, floatVal);
         }
 
-        if (!_stringVals.ContainsKey(key)) _stringVals.Add(key, val);
+        _stringVals[key] = val;
         if (storeLocal) MGLocalStorage.setString(key, val);
     }
 

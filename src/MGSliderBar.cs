@@ -43,10 +43,10 @@ public class MGSliderBar:MGBaseObject
 	{
 		get
 		{
-			// When the label is wider than the base, width runs from the base's right edge to the
+			// When the label is wider than the base, width runs from the base's left edge to the
 			// label's right edge.
 			if ((UnityEngine.Object) this.sliderLabel != (UnityEngine.Object) null && (double) this.sliderLabel.w > (double) this.sliderBase.w)
-				return this.sliderLabel.x + this.sliderLabel.w2 - (this.sliderBase.x + this.sliderBase.w2);
+				return this.sliderLabel.x + this.sliderLabel.w2 - (this.sliderBase.x - this.sliderBase.w2);
 			return this.sliderBase.w;
 		}
 	}

@@ -501,8 +501,6 @@ public void stopSoundByName(string inName)
 	
 	public void stopLoopByName(string inName)
 	{
-		stopSoundByName(inName);
-		
 		if(_activeLoops.Count > 0)
 		{
 			for(int i = _activeLoops.Count - 1; i >= 0; i--)
@@ -515,6 +513,8 @@ public void stopSoundByName(string inName)
 				}
 			}
 		}
+		
+		stopSoundByName(inName);
 	}
 	
 	

@@ -85,9 +85,9 @@ public class MGSoundObj  {
 			fadeCurrent +=  MGTime.deltaTime;
 			if(fadeCurrent > 0f)
 			{
-				// Linear fade, e.g. from 1 to 0 over 2 seconds gives 0.5 at one second; fadeLength
-				// of zero divides by zero.
-				volume = ( fromVolume + (targetVolume - fromVolume) * (fadeCurrent/fadeLength) );
+				// Linear fade, e.g. from 1 to 0 over 2 seconds gives 0.5 at one second, and stops at
+				// the target.
+				volume = ( fromVolume + (targetVolume - fromVolume) * Mathf.Min(fadeCurrent/fadeLength, 1f) );
 				
 			}else{
 				

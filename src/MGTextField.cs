@@ -146,7 +146,7 @@ public class MGTextField : MGBaseObject
 			// With left alignment the mesh extends right of the pivot, so the collider centre
 			// moves by half the width. With top alignment it extends downward.
 			if(alignment == hAlign.left) f.x+= w2;
-			if(vertAlignment == vAlign.top) f.y -= h;
+			if(vertAlignment == vAlign.top) f.y -= h2;
 				
 			b.center = f;
 			b.size = new Vector3(w,h,1);
@@ -475,12 +475,12 @@ public class MGTextField : MGBaseObject
 						currentLine.lineChars.Remove(mbc3);
 					}			
 					
+					currentLine = new TFLine();
+					currentLine.vIndexStart = vertexAdd-(charsThisLine*4); //start of the line, minus any whitespace
+					
 					// The glyph being placed is counted in after this, which brings the count back
 					// to 0 for the new line.
 					charsThisLine = -1; //for whitespace starting a new line	
-					
-					currentLine = new TFLine();
-					currentLine.vIndexStart = vertexAdd-(charsThisLine*4); //start of the line, minus any whitespace
 					_lines.Add(currentLine);
 					
 					//move them along to this next line (they're at the head of the line we're about to start shortly)
@@ -797,9 +797,9 @@ public class MGTextField : MGBaseObject
 	
 						_textWriteOnColorBuffer.a = _textWriteOnAlphaCurrent;
 					
-						if(colors.Length-1 > _textWriteOnIndex) colors[_textWriteOnIndex] = _textWriteOnColorBuffer; //top left
-						if(colors.Length-1 > _textWriteOnIndex+1) colors[_textWriteOnIndex+1] = _textWriteOnColorBuffer; //top right
-						if(colors.Length-1 > _textWriteOnIndex+2) colors[_textWriteOnIndex+2] = _textWriteOnColorBuffer; //bottom right
+						if(colors.Length > _textWriteOnIndex) colors[_textWriteOnIndex] = _textWriteOnColorBuffer; //top left
+						if(colors.Length > _textWriteOnIndex+1) colors[_textWriteOnIndex+1] = _textWriteOnColorBuffer; //top right
+						if(colors.Length > _textWriteOnIndex+2) colors[_textWriteOnIndex+2] = _textWriteOnColorBuffer; //bottom right
 	
 						if(_textWriteOnAlphaCurrent >= 1)
 						{

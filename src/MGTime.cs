@@ -49,7 +49,7 @@ public class MGTime
         else
         {
             deltaP = 0f;
-            deltaTimeUnscaled = 1f / Application.targetFrameRate;
+            deltaTimeUnscaled = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
         }
 
         // Each fraction is capped at 1: deltaP 6 would give delta25 1.5, stored as 1.

@@ -109,6 +109,7 @@ public class UI_Screen_CrossPromo : UI_Screen_Thumbdrift_Base
 	{
 		if (!isActive)
 		{
+			SMG_CrossPromotion.CrossPromotionPanelActive -= BannerChanged;
 			MGMenuSystem.instance.openUIScreen<UI_Screen_Launch>();
 		}
 	}

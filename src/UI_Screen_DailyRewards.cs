@@ -101,7 +101,7 @@ public class UI_Screen_DailyRewards : UI_Screen_Thumbdrift_Base
 
 		// day number.
 		MGTextField _tfDay =
-			createText(dayTitleCopy, MGTextField.hAlign.left, MGTextField.vAlign.center, _colorTextCoins,
+			createText(dayTitleCopy, MGTextField.hAlign.left, MGTextField.vAlign.center, _colorTextDay,
 						null, _fontSizeDay);
 		_tfDay.x = leftBorder + 80f;
 		_tfDay.y = _yStack - _tfDay.h2 - 20f;
@@ -116,7 +116,7 @@ public class UI_Screen_DailyRewards : UI_Screen_Thumbdrift_Base
 		
 		// coin value.
 		MGTextField _tfCoin =
-			createText(numCoins.ToString(), MGTextField.hAlign.center, MGTextField.vAlign.center, _colorText, GE_Assets.instance.englishFont, 60);
+			createText(numCoins.ToString(), MGTextField.hAlign.center, MGTextField.vAlign.center, _colorTextCoins, GE_Assets.instance.englishFont, 60);
 		_tfCoin.x = rightBorder - _tfCoin.w2 - 80f;
 		// Follows the slant of the row so the coin value lines up with the tilted row edge at the
 		// right border.

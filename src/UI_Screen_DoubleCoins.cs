@@ -14,6 +14,7 @@ public class UI_Screen_DoubleCoins : UI_Screen_Thumbdrift_Base
 	private MGButton _btnDoubleCoins;
 	private MGBaseObject _tapToContinue;
 	private float _animationRate;
+	private float _doublerSwayX;
 	/// <summary>
 	/// Seconds before skipping is allowed and the tap-to-continue prompt appears; this keeps an
 	/// early tap from skipping by accident.
@@ -199,7 +200,7 @@ public class UI_Screen_DoubleCoins : UI_Screen_Thumbdrift_Base
 		}
 		
 		// analytics.
-		GE_Analytics.DoubleCoins(GE_GameEngine.instance.getNumCoinsTotal(), GE_GameSettings.numCoins, GE_GameSettings.numCarsOwned);
+		GE_Analytics.DoubleCoins(GE_GameEngine.instance != null ? GE_GameEngine.instance.getNumCoinsTotal() : 0, GE_GameSettings.numCoins, GE_GameSettings.numCarsOwned);
 		
 		// update variables.
 		GE_Main.instance.timeSinceLastAd = 0;
@@ -236,7 +237,7 @@ public class UI_Screen_DoubleCoins : UI_Screen_Thumbdrift_Base
 
 	private void handleSkip()
 	{
-		GE_Analytics.SkipCoinDoubler(GE_GameEngine.instance.getNumCoinsTotal(), GE_GameSettings.numCoins, GE_GameSettings.numCarsOwned);
+		GE_Analytics.SkipCoinDoubler(GE_GameEngine.instance != null ? GE_GameEngine.instance.getNumCoinsTotal() : 0, GE_GameSettings.numCoins, GE_GameSettings.numCarsOwned);
 		
 		// Skipping advances the counters that spacing for the next offer and the next ad depend
 		// on.
@@ -285,7 +286,7 @@ public class UI_Screen_DoubleCoins : UI_Screen_Thumbdrift_Base
 	
 	void AnimateDoubler()
 	{
-		Vector3 _posOffset = _btnDoubleCoins.transform.localPosition;
+		Vector3 _posOffset = _btnDoubleCoins.transform.localPosition - new Vector3(_doublerSwayX, 0, 0);
 		Vector3 _rotOffset = _btnDoubleCoins.transform.localEulerAngles;
 		
 		// Sine for rotation and cosine for position keep the sway and the drift a quarter-cycle
@@ -293,7 +294,8 @@ public class UI_Screen_DoubleCoins : UI_Screen_Thumbdrift_Base
 		_rotOffset.z = Mathf.Sin(_animationRate) * 1.0f;
 		
 		_btnDoubleCoins.transform.localEulerAngles = _rotOffset;
-		_btnDoubleCoins.transform.localPosition = _posOffset + new Vector3(Mathf.Cos(_animationRate) * 1.0f, 0, 0);
+		_doublerSwayX = Mathf.Cos(_animationRate) * 1.0f;
+		_btnDoubleCoins.transform.localPosition = _posOffset + new Vector3(_doublerSwayX, 0, 0);
 		
 		// About 3.125 radians per second, so one full sway takes roughly 2 seconds.
 		_animationRate += (3.1249998f * Time.deltaTime);

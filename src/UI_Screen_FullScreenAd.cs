@@ -45,7 +45,7 @@ public class UI_Screen_FullScreenAd : UI_Screen_Thumbdrift_Base
 		_rewardCallbackSuccess = false;
 
 		// Handlers are subscribed before ShowRewardVideo so events raised straight away are still
-		// caught. Each handler unsubscribes itself when it fires.
+		// caught. Each handler unsubscribes itself when it fires, and all go when the screen moves on.
 		GE_Advertising.OnRewardAdOpened += handleStart;
 		GE_Advertising.OnRewardAdFinished += handleFinish;
 		GE_Advertising.OnRewardAdRewarded += handleRewarded;
@@ -117,10 +117,13 @@ public class UI_Screen_FullScreenAd : UI_Screen_Thumbdrift_Base
 	{
 		Debug.LogWarning("FINISHED WATCHING AD? " + watchedAdEntirely);
 
-		if (watchedAdEntirely == false)
+		GE_Advertising.OnRewardAdOpened -= handleStart;
+		GE_Advertising.OnRewardAdFinished -= handleFinish;
+		GE_Advertising.OnRewardAdRewarded -= handleRewarded;
+
+		if (watchedAdEntirely == false && GE_GameEngine.instance != null)
 		{
-			// GE_GameEngine.instance must exist here. This is the only place the doubling set on
-			// the coin doubler screen is cancelled.
+			// This is the only place the doubling set on the coin doubler screen is cancelled.
 			GE_GameEngine.instance.coinMultiplier = 1;
 		}
 

@@ -354,7 +354,7 @@ public class UI_Screen_LevelSelect: UI_Screen_Thumbdrift_Base
 		}
 		catch(Exception e)
 		{
-			Debug.Log(new object[]{e.Message});
+			Debug.Log(e.Message);
 		}
 	}
 

@@ -322,7 +322,7 @@ public class UI_Screen_Replay : UI_Screen_Thumbdrift_Base
 			_shareImage = new Texture2D(Screen.height,Screen.height);
 		}
 		
-		_shareImage.ReadPixels(new Rect(0, whDiff/2, _shareImage.width, _shareImage.height), 0, 0);
+		_shareImage.ReadPixels(new Rect(Mathf.Max(0, -whDiff/2), Mathf.Max(0, whDiff/2), _shareImage.width, _shareImage.height), 0, 0);
 		_shareImage.Apply();
 
 		Debug.LogWarning("Car was "+GE_GameSettings.selectedCar.ToLower());
@@ -412,6 +412,7 @@ public class UI_Screen_Replay : UI_Screen_Thumbdrift_Base
 	}
 
 	void OnShareComplete(){
+		MGSocial.ShareComplete -= OnShareComplete;
 		this.StartCoroutine(WaitToFinishShareProcess());
 	}
 

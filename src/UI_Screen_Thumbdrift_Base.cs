@@ -346,7 +346,7 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
 
         
         // Only the first background takes its material. Later ones copy their texture into that
-        // material and reset _Overexpose to -2.
+        // material, reset _Overexpose to -2 and draw with it.
         if (_oxMaterial == null && _bg.GetComponent<Renderer>() != false)
         {
             _oxMaterial = _bg.GetComponent<Renderer>().material;
@@ -355,6 +355,7 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
         {
             _oxMaterial.SetTexture("_MainTex", _bg.GetComponent<Renderer>().sharedMaterial.GetTexture("_MainTex"));
             _oxMaterial.SetFloat("_Overexpose", -2f);
+            _bg.GetComponent<Renderer>().sharedMaterial = _oxMaterial;
         }       
     }
     
@@ -494,6 +495,7 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
                 {
                     hsi.didPlaySound = true;
                     MGSoundManager.instance.playOneShot("UI_itemSlamIn", 0.75f);
+                    _shakeAmp = 5;
                 }
 
                 float thisDist = (hsi.restPosition - hsi.obj.transform.position).magnitude;
@@ -503,7 +505,6 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
                     MathLib.rsplit * thisDist * 0.0005f,
                     0
                     );
-                _shakeAmp = 5;
                 
                 // Covers a third of the remaining gap each frame, so it eases in without ever
                 // landing exactly on the rest point.
@@ -680,6 +681,7 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
             if (_fadeUpList[0].obj == null && _fadeUpList[0].tf == null)
             {
                 _fadeUpList.RemoveAt(0);
+                i--;
                 continue;
             }
             else

@@ -31,6 +31,7 @@ public class CoreTests
 		Assert.StartsWith("== UI_Screen_Launch", Program.Describe());
 		Assert.Equal(1, GE_GameSettings.timesOpenedGame);
 		Assert.Equal(40, GameCenterManager.RegisteredAchievements.Count);
+		Assert.Equal(2.107f, MGDeviceData.differenceFromNormalFormFactor, 3);    // 1580 over the portrait width
 		Assert.Equal(1, GE_GameSettings.getCurrentMission().missionNum);
 		GE_GameSettings.addCoins(150);
 		GE_GameSettings.skipMission();
@@ -279,9 +280,9 @@ public class CoreTests
 		Assert.Equal("ShockMansionWats", GE_GameSettings.TryUnlockCar("shockin"));
 		Assert.Null(GE_GameSettings.TryUnlockCar("nothing") ?? GE_GameSettings.TryUnlockCar(null));
 		Assert.False(GE_GameSettings.isCarOwned("ShockMansionWats"));     // finding it unlocks nothing
-		Assert.False(GE_GameSettings.specialCarUnlocked("hasHitSnowman"));
-		MGLocalStorage.setInt("hasHitSnowman", 1);
-		Assert.True(GE_GameSettings.specialCarUnlocked("hasHitSnowman"));
+		Assert.False(GE_GameSettings.specialCarUnlocked("hasHitSnowman") || GE_GameSettings.hasHitSnowman);
+		GE_GameSettings.hasHitSnowman = true;
+		Assert.True(GE_GameSettings.specialCarUnlocked("hasHitSnowman") && GE_GameSettings.hasHitSnowman);
 		Assert.False(GE_GameSettings.specialCarUnlocked(string.Empty));
 		// The most used car: the selected one until another has more all-time distance.
 		Assert.Null(GE_GameSettings.getMostUsedCar());             // nothing selected
@@ -413,12 +414,21 @@ public class CoreTests
 		UnityEngine.Object.Destroy(owner.gameObject);
 		EngineLoop.Step(2);
 		Assert.False(loop.aSource.isPlaying || sm.loopIsActive("UI_itemSlamIn"));
+		owner = new GameObject("owner").AddComponent<MGBaseObject>();
+		sm.startAttachedLoop(owner, loop, 0.7f);
+		sm.stopLoopByName("UI_itemSlamIn");                        // stopped by name, its owner can start it again
+		Assert.False(loop.aSource.isPlaying);
+		sm.startAttachedLoop(owner, loop, 0.7f);
+		Assert.True(loop.aSource.isPlaying && sm.loopIsActive("UI_itemSlamIn"));
+		sm.fadeSoundToTargetVol(loop, 0f, 0.51f);                  // faded out, it stops
+		EngineLoop.Run(0.6f);
+		Assert.False(loop.aSource.isPlaying || sm.loopIsActive("UI_itemSlamIn"));
 		MGSoundObj down = sm.getSoundObjByName("UI_btnDown");
 		sm.fadeSoundToTargetVol("UI_btnDown", 0f, 1f);
 		EngineLoop.Run(0.5f);
 		Assert.InRange(down.volume, 0.45f, 0.55f);
 		EngineLoop.Run(0.6f);
-		Assert.InRange(down.volume, -0.02f, 0f);                  // the last step may pass the target by a frame
+		Assert.Equal(0f, down.volume);
 		Assert.Equal(SND_ROUTINE.nothing, down.currentRoutine);
 		MGSoundObj open = sm.getSoundObjByName("UI_openScreen");
 		sm.delaySound("UI_openScreen", 0.5f, true);
@@ -490,6 +500,7 @@ public class CoreTests
 		EngineLoop.Step(5);
 		float y2 = bobber.transform.localPosition.y;
 		Assert.True(y2 != y1 && Math.Abs(y2 - 10) <= 22 && bobber.transform.localPosition.x == 3);
+		Assert.Equal(1f / 60, MGTime.deltaTimeUnscaled, 4);                 // and so does unscaled UI time
 		Time.timeScale = 1;
 	}
 

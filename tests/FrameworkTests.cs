@@ -192,6 +192,9 @@ public class FrameworkTests : IDisposable
 		Mouse(new Vector3(510, 0, 0), true);
 		Assert.InRange(slider.val, 19.9f, 20f);
 		Assert.Equal("Speed: MAX", slider.sliderLabel.currentString);
+		slider.labelString = new string('W', 400);                 // a label wider than the track: from the track's left edge to its right
+		slider.val = 15;
+		Assert.Equal(slider.sliderLabel.x + slider.sliderLabel.w2 + 512, slider.w, 3);
 	}
 
 	[Fact]

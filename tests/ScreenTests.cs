@@ -340,6 +340,17 @@ public class ScreenTests
 		Program.Wait(1f);
 		Assert.IsType<UI_Screen_Credits>(Harness.Screen);
 		Assert.Equal(1, GE_GameEngine.instance.coinMultiplier);
+
+		// left by a tap while the video plays: its late events, and those of the screens before, act no more
+		AdNetwork.NoVideo = false;
+		MGMenuSystem.instance.openUIScreen<UI_Screen_FullScreenAd>("reward");
+		Program.Wait(3.5f);
+		Program.Tap(100, 100);
+		UI_Screen_FullScreenAd.followUpScreen = typeof(UI_Screen_Launch);
+		GE_GameEngine.instance.coinMultiplier = 2;
+		Program.Wait(AdNetwork.VideoSeconds);
+		Assert.IsType<UI_Screen_Credits>(Harness.Screen);
+		Assert.Equal(2, GE_GameEngine.instance.coinMultiplier);
 	}
 
 	// ---- 12. level select
@@ -480,6 +491,17 @@ public class ScreenTests
 		Assert.NotNull(AndroidSocialGate.LastImage);
 		Assert.Contains(AndroidSocialGate.LastMessage, lines);
 		Assert.Equal(100f, GameCenterManager.Achievements[Data.achievement.share_photo]);
+		Program.Wait(1.5f);
+		Assert.IsType<UI_Screen_DidShare>(Harness.Screen);
+
+		// a share from the next replay screen completes for that screen alone
+		Open<UI_Screen_Replay>();
+		List<LogType> logs = new List<LogType>();
+		Application.LogCallback heard = (msg, trace, type) => logs.Add(type);
+		Application.logMessageReceived += heard;
+		TapOn(Sprites("btnShareForCoins")[0]);
+		Application.logMessageReceived -= heard;
+		Assert.DoesNotContain(LogType.Error, logs);
 		Program.Wait(1.5f);
 		Assert.IsType<UI_Screen_DidShare>(Harness.Screen);
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -15,12 +16,16 @@ public class ServicesTests
 	public void ServerData_FromTheSettingAtTheStart_ReachesTheGameAndLaterLaunches()
 	{
 		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
-		File.WriteAllText(file, "showCrossPromoEvery:2\n");
+		File.WriteAllText(file, "showCrossPromoEvery:2\nscale:1.5\n");
 		Environment.SetEnvironmentVariable("SERVER_DATA_URL", new Uri(file).AbsoluteUri);
+		CultureInfo culture = CultureInfo.CurrentCulture;
 		try
 		{
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");      // a comma locale reads the dotted decimal all the same
 			Harness.Boot();
 			Program.Wait(0.1f);
+			Assert.Equal(1.5f, MGServerData.instance.getFloat("scale"));
+			CultureInfo.CurrentCulture = culture;
 			Assert.Equal(2, GE_GameSettings.showCrossPromoEvery);
 			Harness.Restart();
 			Harness.Restart();                                     // third launch: the default 3 would show the panel
@@ -34,6 +39,7 @@ public class ServicesTests
 		}
 		finally
 		{
+			CultureInfo.CurrentCulture = culture;
 			Environment.SetEnvironmentVariable("SERVER_DATA_URL", null);
 			File.Delete(file);
 		}
