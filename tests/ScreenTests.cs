@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 7's fourteen screen flows, each run as a player runs it: the game booted, the screen
+/// The screen flows, each run as a player runs it: the game booted, the screen
 /// opened through the menu system, taps, drags, keys and the wheel given through the host's input,
 /// and game time passed in frames.
 /// </summary>

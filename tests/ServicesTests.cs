@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 6: the services behind the game, reached through the game's own code.
+/// The services behind the game, reached through the game's own code.
 /// </summary>
 public class ServicesTests
 {
