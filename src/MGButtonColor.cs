@@ -14,7 +14,7 @@ public class MGButtonColor:MGButton
 	public void InitButton(Action<MGUIInteraction> callback, Color normalColor, Color pressedColor, string stringVal, int intVal)
 	{
 		// Only fetches the MeshFilter on first init, so later calls reuse it.
-		if ((UnityEngine.Object)this.mf == (UnityEngine.Object)null)
+		if (this.mf == null)
 			mf = this.GetComponent<MeshFilter>();
 		this.normalColor = normalColor;
 		this.pressedColor = pressedColor;

@@ -18,10 +18,6 @@ public class MGDigitSequence:MGBaseObject
 	private int _currentVal = -1;
 	private int _maxValue = 999;
 
-	public MGDigitSequence()
-	{
-	}
-
 	public float sequenceWidth => this._sequenceWidth * this.transform.localScale.x;
 
 	public float sequenceHeight => this._sequenceHeight * this.transform.localScale.y;
@@ -76,31 +72,31 @@ public class MGDigitSequence:MGBaseObject
 	public void initSequence(int numDigits, string inFont, int defaultVal, float inDigitSpacing, MGDigitSequence.digitAlignment inDigitAlignment, Color inColor)
 	{
 		this._sequenceColor = inColor;
-		this._numDigits = (float) numDigits;
+		this._numDigits = numDigits;
 		this._digits = new List<MGBaseObject>();
 		this._digitBasePositions = new List<Vector3>();
 		this._font = inFont;
 		this._digitSpacing = inDigitSpacing;
 		this._maxValue = 1;
-		int num1 = numDigits;
-		int num2 = 0;
+		int digitsLeft = numDigits;
+		int passCount = 0;
 		// The loop stops after 100 passes, and an int overflows long before 100 tens anyway.
-		while (num1 > 0)
+		while (digitsLeft > 0)
 		{
 			this._maxValue *= 10;
-			--num1;
-			++num2;
-			if (num2 > 100)
+			--digitsLeft;
+			++passCount;
+			if (passCount > 100)
 				break;
 		}
 		--this._maxValue;
-		for (int index = 0; (double) index < (double) this._numDigits; ++index)
+		for (int index = 0; index < this._numDigits; ++index)
 		{
-			// 48 is the keycode for the character '0', so every slot starts as a zero glyph.
-			MGFontCharacterSprite fontCharacterFromKeycode = this._parentSystem.createFontCharacterFromKeycode(48, inFont);
+			// Alpha0 is the keycode for the character '0', so every slot starts as a zero glyph.
+			MGFontCharacterSprite fontCharacterFromKeycode = this._parentSystem.createFontCharacterFromKeycode((int) KeyCode.Alpha0, inFont);
 			fontCharacterFromKeycode.transform.parent = this.transform;
 			fontCharacterFromKeycode.LPZ();
-			if ((double) fontCharacterFromKeycode.h > (double) this._sequenceHeight)
+			if (fontCharacterFromKeycode.h > this._sequenceHeight)
 				this._sequenceHeight = fontCharacterFromKeycode.h;
 			// Each new digit sits to the left of the previous one, so index 0 is the ones digit at
 			// the right.
@@ -110,7 +106,7 @@ public class MGDigitSequence:MGBaseObject
 			this._digitBasePositions.Add(fontCharacterFromKeycode.transform.localPosition);
 			this._sequenceWidth += fontCharacterFromKeycode.w + inDigitSpacing;
 			this._fullWidth += fontCharacterFromKeycode.w;
-			this._digits.Add((MGBaseObject) fontCharacterFromKeycode);
+			this._digits.Add(fontCharacterFromKeycode);
 		}
 		// With _currentVal at -1 this always runs and hides all but the first digit.
 		this.setValue(0);
@@ -119,7 +115,7 @@ public class MGDigitSequence:MGBaseObject
 	public void setColor(Color inColor)
 	{
 		// Skips the per-digit mesh recolour when the colour is unchanged.
-		if ((Color) this._sequenceColor == inColor)
+		if (this._sequenceColor == inColor)
 			return;
 		for (int index = 0; index < this._digits.Count; ++index)
 			MGMeshUtil.setMeshColor(this._digits[index], inColor, false, false);
@@ -134,26 +130,26 @@ public class MGDigitSequence:MGBaseObject
 		this._currentVal = inValue;
 		if (inValue > this._maxValue)
 		{
-			Debug.Log((object) ("### WARNING: max value exceeded on number display: " + this.name + " (" + inValue.ToString() + ")"));
+			Debug.Log("### WARNING: max value exceeded on number display: " + this.name + " (" + inValue.ToString() + ")");
 			inValue = this._maxValue;
 		}
-		int num2 = inValue;
+		int remaining = inValue;
 		this._sequenceWidth = 0.0f;
-		int index2 = 0;
+		int digitIndex = 0;
 		if (inValue != 0)
 		{
 			// Peels digits from lowest to highest: 407 gives 7, 0, 4 into slots 0, 1, 2. Leading
 			// zeros never appear.
-			while (num2 > 0)
+			while (remaining > 0)
 			{
-				int inInt = num2 % 10;
-				num2 /= 10;
-				this._digits[index2].visible = true;
-				this._sequenceWidth += this._digits[index2].w + this._digitSpacing;
+				int digit = remaining % 10;
+				remaining /= 10;
+				this._digits[digitIndex].visible = true;
+				this._sequenceWidth += this._digits[digitIndex].w + this._digitSpacing;
 				// Negative input never enters this loop, so every slot ends up hidden.
-				this._digits[index2].swapFontCharacterByKeycode((int) this.intToKeycode(inInt), this._font);
-				++index2;
-				if ((double) index2 > (double) this._numDigits - 1.0)
+				this._digits[digitIndex].swapFontCharacterByKeycode((int) this.intToKeycode(digit), this._font);
+				++digitIndex;
+				if (digitIndex > this._numDigits - 1)
 					break;
 			}
 		}
@@ -161,12 +157,12 @@ public class MGDigitSequence:MGBaseObject
 		{
 			this._digits[0].visible = true;
 			this._sequenceWidth = this._digits[0].w + this._digitSpacing;
-			this._digits[index2].swapFontCharacterByKeycode(48, this._font);
-			index2 = 1;
+			this._digits[digitIndex].swapFontCharacterByKeycode((int) KeyCode.Alpha0, this._font);
+			digitIndex = 1;
 		}
-		for (int index3 = index2; index3 < this._digits.Count; ++index3)
+		for (int hiddenIndex = digitIndex; hiddenIndex < this._digits.Count; ++hiddenIndex)
 		{
-			this._digits[index3].visible = false;
+			this._digits[hiddenIndex].visible = false;
 		}
 	}
 

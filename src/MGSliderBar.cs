@@ -45,7 +45,7 @@ public class MGSliderBar:MGBaseObject
 		{
 			// When the label is wider than the base, width runs from the base's left edge to the
 			// label's right edge.
-			if ((UnityEngine.Object) this.sliderLabel != (UnityEngine.Object) null && (double) this.sliderLabel.w > (double) this.sliderBase.w)
+			if (this.sliderLabel != null && this.sliderLabel.w > this.sliderBase.w)
 				return this.sliderLabel.x + this.sliderLabel.w2 - (this.sliderBase.x - this.sliderBase.w2);
 			return this.sliderBase.w;
 		}
@@ -55,7 +55,7 @@ public class MGSliderBar:MGBaseObject
 	{
 		get
 		{
-			if ((UnityEngine.Object) this.sliderLabel != (UnityEngine.Object) null)
+			if (this.sliderLabel != null)
 				return this.sliderLabel.y + this.sliderLabel.h2 - (this.sliderBase.y - this.sliderBase.h2);
 			return this.sliderBase.h;
 		}
@@ -69,10 +69,10 @@ public class MGSliderBar:MGBaseObject
 		{
 			// Values at or below min clamp to 0, but values above max are not clamped and give a
 			// normal above 1.
-			this._valNormal = (double) value - (double) this.min > 0.0 ? (value - this.min) / (this.max - this.min) : 0.0f;
-			if ((UnityEngine.Object) this.sliderHandle != (UnityEngine.Object) null)
+			this._valNormal = value - this.min > 0.0f ? (value - this.min) / (this.max - this.min) : 0.0f;
+			if (this.sliderHandle != null)
 				this.sliderHandle.x = (float) (-(double) this.sliderBase.w2 + (double) this._valNormal * ((double) this.sliderBase.w - (double) this.sliderHandle.w) + (double) this.sliderHandle.w2);
-			if (!((UnityEngine.Object) this.sliderLabel != (UnityEngine.Object) null))
+			if (!(this.sliderLabel != null))
 				return;
 			this.sliderLabel.setString(this.labelString + ": " + this.getValDisplay(val));
 		}
@@ -86,20 +86,20 @@ public class MGSliderBar:MGBaseObject
 			{
 				// Overrides are tested in list order and the first matching range wins; they are
 				// tested on the raw value before valDisplaymultiple.
-				if ((double) inBaseVal >= (double) labelOverride.overrideValMin && (double) inBaseVal < (double) labelOverride.overrideValMax)
+				if (inBaseVal >= labelOverride.overrideValMin && inBaseVal < labelOverride.overrideValMax)
 					return labelOverride.overrideLabel;
 			}
 		}
 		// N2 gives two decimals with group separators, for example 1234.5 becomes "1,234.50" in an
 		// English culture.
-		return this.useRoundedDisplay ? Mathf.Round(inBaseVal * this.valDisplaymultiple).ToString() : string.Format("{0:N2}", (object) (inBaseVal * this.valDisplaymultiple));
+		return this.useRoundedDisplay ? Mathf.Round(inBaseVal * this.valDisplaymultiple).ToString() : string.Format("{0:N2}", inBaseVal * this.valDisplaymultiple);
 	}
 
 	public void updateLabelDisplay()
 	{
-		if ((UnityEngine.Object) this.sliderLabel == (UnityEngine.Object) null)
+		if (this.sliderLabel == null)
 			return;
-		this.sliderLabel.setString(this.labelString + ": " + string.Format("{0:N2}", (object) this.getValDisplay(val)));
+		this.sliderLabel.setString(this.labelString + ": " + string.Format("{0:N2}", this.getValDisplay(val)));
 	}
 
 	public float change(Vector3 tPosition)
@@ -110,27 +110,27 @@ public class MGSliderBar:MGBaseObject
 		// Moving the world position first and reading lx converts the touch into base-local space,
 		// then projects it onto the base's right axis.
 		this.sliderHandle.transform.localPosition = new Vector3((this.sliderBase.transform.right * x).x, (this.sliderBase.transform.right * x).y, this.sliderHandle.transform.localPosition.z);
-		if ((double) x > (double) this.sliderBase.w2 - (double) this.sliderHandleEdgePadding)
+		if (x > this.sliderBase.w2 - this.sliderHandleEdgePadding)
 			x = this.sliderBase.w2 - this.sliderHandleEdgePadding;
-		if ((double) x < -(double) this.sliderBase.w2 + (double) this.sliderHandleEdgePadding)
+		if (x < -this.sliderBase.w2 + this.sliderHandleEdgePadding)
 			x = -this.sliderBase.w2 + this.sliderHandleEdgePadding;
 		this.sliderHandle.lx = x;
 		this.sliderHandle.ly = 0.0f;
 		// The range covers the padded track, so normal 0 and 1 land on the padded ends rather than
 		// the raw base edges.
-		float num1 = -this.sliderBase.w2 + this.sliderHandleEdgePadding;
-		float num2 = this.sliderHandle.lx - num1;
-		float num3 = this.sliderBase.w2 - this.sliderHandleEdgePadding;
-		this._valNormal = num2 / (num3 - num1);
-		if ((double) this._valNormal < 0.0)
+		float trackMin = -this.sliderBase.w2 + this.sliderHandleEdgePadding;
+		float handleOffset = this.sliderHandle.lx - trackMin;
+		float trackMax = this.sliderBase.w2 - this.sliderHandleEdgePadding;
+		this._valNormal = handleOffset / (trackMax - trackMin);
+		if (this._valNormal < 0.0f)
 			this._valNormal = 0.0f;
-		if ((double) this._valNormal > 1.0)
+		if (this._valNormal > 1f)
 			this._valNormal = 1f;
 		// The callback runs before the label refresh and gets the mapped value, not the normal.
 		if (this.changeCallback != null)
 			this.changeCallback(this, val);
-		if ((UnityEngine.Object) this.sliderLabel != (UnityEngine.Object) null)
-			this.sliderLabel.setString(this.labelString + ": " + string.Format("{0:N2}", (object) this.getValDisplay(val)));
+		if (this.sliderLabel != null)
+			this.sliderLabel.setString(this.labelString + ": " + string.Format("{0:N2}", this.getValDisplay(val)));
 		return val;
 	}
 
