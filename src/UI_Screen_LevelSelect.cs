@@ -88,7 +88,7 @@ public class UI_Screen_LevelSelect: UI_Screen_Thumbdrift_Base
 		GE_PlayerCar playerCar = createObj<GE_PlayerCar>(carRef);
 		MGTools.recursiveLayerChange(playerCar.transform,"carUI");
 
-		GE_InvisCollider invis = playerCar.gameObject.GetComponent<GE_InvisCollider>() as GE_InvisCollider;
+		GE_InvisCollider invis = playerCar.gameObject.GetComponent<GE_InvisCollider>();
 		Destroy(invis);
 
 		playerCar.isInUI = true;
@@ -117,7 +117,7 @@ public class UI_Screen_LevelSelect: UI_Screen_Thumbdrift_Base
 		_carCam.z = camZ;
 		_carCam.y = MGUIScreenBase.topBorder - 100.0f;
 		_carCam.transform.LookAt(playerCar.transform);
-		Camera camera = _carCam.gameObject.GetComponent<Camera>() as Camera;
+		Camera camera = _carCam.gameObject.GetComponent<Camera>();
 		camera.fieldOfView = 60;
 
 		//just for selection
@@ -654,8 +654,7 @@ public class UI_Screen_LevelSelect: UI_Screen_Thumbdrift_Base
 			if(_allTimeBest.ContainsKey(id))
 			{
 				string name1 = _allTimeBestName[id].uText.text;
-				string name2 = MGGameServices.GetAllTimeBestPlayer(level);
-				string CompareThis = name2;
+				string CompareThis = MGGameServices.GetAllTimeBestPlayer(level);
 				Debug.Log(new object[] { "BEST: _" + CompareThis + "_" });
 				// A name is written only while its field is still empty, so the first non-empty
 				// result stays until the screen is rebuilt. An empty name blanks the score and
@@ -683,8 +682,7 @@ public class UI_Screen_LevelSelect: UI_Screen_Thumbdrift_Base
 				string name1 = _dailyBestName[id].uText.text;
 				// Double quotes in the daily name are replaced by spaces. The field gets the same
 				// replacement below, so the comparison stays consistent.
-				string name2 = string.Empty + MGGameServices.GetDailyBestPlayer(level).Replace('"',' ') ;
-				string CompareThis = name2;
+				string CompareThis = string.Empty + MGGameServices.GetDailyBestPlayer(level).Replace('"',' ') ;
 				Debug.Log(new object[] { "BEST: _" + CompareThis + "_" });
 				if(name1!=CompareThis
 				   && name1==string.Empty )

@@ -193,7 +193,7 @@ public class UI_Screen_Replay : UI_Screen_Thumbdrift_Base
 		}
 		Debug.Log("bottomFrame.s: "+bottomFrame.s);
 
-		MGTextField shareText1 = createText(
+		MGTextField shareDistText = createText(
 			GE_GameEngine.instance.getDisplayPlayerDist().ToString("n0"),
 			MGTextField.hAlign.left,
 			MGTextField.vAlign.center,
@@ -201,12 +201,12 @@ public class UI_Screen_Replay : UI_Screen_Thumbdrift_Base
 			GE_Assets.instance.englishFont,
 			72);
 
-		shareText1.x = MGUIScreenBase.leftBorder + 40;
-		shareText1.y = bottomFrame.y - bottomFrame.h2 + (42 * bottomFrame.s);
-		shareText1.z -= 25;
-		shareText1.transform.SetParent(_shareOverlays.transform);
+		shareDistText.x = MGUIScreenBase.leftBorder + 40;
+		shareDistText.y = bottomFrame.y - bottomFrame.h2 + (42 * bottomFrame.s);
+		shareDistText.z -= 25;
+		shareDistText.transform.SetParent(_shareOverlays.transform);
 		
-		MGTextField shareText2 = createText(
+		MGTextField shareCarNameText = createText(
 			GE_GameEngine.instance.currentCarName,
 			MGTextField.hAlign.left,
 			MGTextField.vAlign.center,
@@ -216,13 +216,13 @@ public class UI_Screen_Replay : UI_Screen_Thumbdrift_Base
 		
 		
 		// The car name follows the distance along the slanted baseline, with a 50-unit gap.
-		shareText2.transform.position = shareText1.transform.position + (slantForward * (shareText1.w + 50));
-		shareText2.transform.SetParent(_shareOverlays.transform);
+		shareCarNameText.transform.position = shareDistText.transform.position + (slantForward * (shareDistText.w + 50));
+		shareCarNameText.transform.SetParent(_shareOverlays.transform);
 		
 		//	SHARE-TEXT
-		if(shareText2.w > MGUIScreenBase.rightBorder * 0.75f){
+		if(shareCarNameText.w > MGUIScreenBase.rightBorder * 0.75f){
 			// Long car names are shrunk to fit within 75% of rightBorder.
-			shareText2.s = (MGUIScreenBase.rightBorder * 0.75f)/shareText2.w;
+			shareCarNameText.s = (MGUIScreenBase.rightBorder * 0.75f)/shareCarNameText.w;
 		}
 		
 		//	now position the logo for the carType

@@ -75,7 +75,7 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
     {
         base.openScreen();
         
-        string screenName = this.name.ToString();
+        string screenName = this.name;
 
         // Takes the third underscore-separated part of the object name for analytics, e.g.
         // "UI_Screen_Shop" gives "Shop"; names with fewer parts are sent whole.
@@ -221,7 +221,7 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
         if ( animatedUIEnabledOnNewObjects )
         {
             FadeUpItem fui = new FadeUpItem();
-            fui.obj = (MGBaseObject)spr;
+            fui.obj = spr;
             fui.currentColor = Color.white;
             fui.currentColor.a = 0;
             fui.exposure = 0;
@@ -231,7 +231,7 @@ public class UI_Screen_Thumbdrift_Base : MGUIScreenBase
                 fui.materialInstance = spr.GetComponent<Renderer>().material;
             }
             
-            MGMeshUtil.setMeshColor((MGBaseObject)spr, fui.currentColor);
+            MGMeshUtil.setMeshColor(spr, fui.currentColor);
             _fadeUpList.Add(fui);
             _overexposureList.Add(fui);
             _offsetCorrectionList.Add(fui);
