@@ -21,10 +21,10 @@ public class Data_load : MonoBehaviour
 
     public void OnGUI()
     {
-        GUIStyle none = new GUIStyle("label");
-        none.fontSize = 42;
+        GUIStyle labelStyle = new GUIStyle("label");
+        labelStyle.fontSize = 42;
         GUI.color = Color.yellow;
         // Each index draws one 42-pixel row lower, so several loads stack their labels.
-        GUI.Label(new Rect(0, idx * 42, Screen.width, Screen.height), "Loading " + label + "", none);
+        GUI.Label(new Rect(0, idx * 42, Screen.width, Screen.height), "Loading " + label + "", labelStyle);
     }
 }

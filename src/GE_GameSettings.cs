@@ -187,12 +187,12 @@ public class GE_GameSettings  {
         // This compares against the next mission number, so passing mission 24 stores 25 and
         // grants missions_25.
         if ( currentMissionNum >= 25 ) {
-            MGGameServices.SetAchievement( (DAchievement)Data.achievement.missions_25, true );
+            MGGameServices.SetAchievement( Data.achievement.missions_25, true );
         }
 
 
         if ( currentMissionNum >= 5 ) {
-            MGGameServices.SetAchievement( (DAchievement)Data.achievement.missions_5, true );
+            MGGameServices.SetAchievement( Data.achievement.missions_5, true );
         }
 
 		if( UI_Screen_Gameplay.instance != null ) {
@@ -281,31 +281,31 @@ public class GE_GameSettings  {
         // The thresholds use the adjusted distance, raw divided by 10, so raw 13370 reaches 1337.
         // Achievements already reached are set again on every call.
         if( totalDistanceAdjusted >= 1234567 ) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.total_1234567, true);
+			MGGameServices.SetAchievement(Data.achievement.total_1234567, true);
 		}
 		
 		if( totalDistanceAdjusted >= 250001 ) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.total_250001, true);
+			MGGameServices.SetAchievement(Data.achievement.total_250001, true);
 		}
 		
 		if( totalDistanceAdjusted >= 100000 ) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.total_100000, true);
+			MGGameServices.SetAchievement(Data.achievement.total_100000, true);
 		}
 		
 		if( totalDistanceAdjusted >= 25000 ) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.total_25000, true);
+			MGGameServices.SetAchievement(Data.achievement.total_25000, true);
 		}
 		
 		if( totalDistanceAdjusted >= 9001 ) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.total_9001, true);
+			MGGameServices.SetAchievement(Data.achievement.total_9001, true);
 		}
 		
 		if( totalDistanceAdjusted >= 5000 ) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.total_5000, true);
+			MGGameServices.SetAchievement(Data.achievement.total_5000, true);
 		}
 		
 		if( totalDistanceAdjusted >= 1337 ) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.total_1337, true);
+			MGGameServices.SetAchievement(Data.achievement.total_1337, true);
 		}
 
 
@@ -360,7 +360,7 @@ public class GE_GameSettings  {
 
 		// The test is for exactly 5, so the achievement fires only on the call that lands on 5.
 		if (current == 5) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.no_coins, true);
+			MGGameServices.SetAchievement(Data.achievement.no_coins, true);
 		}
     }
 
@@ -374,7 +374,7 @@ public class GE_GameSettings  {
         MGLocalStorage.setInt("runsLessThan30", current);
 
 		if (current == 5) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.under_30, true);
+			MGGameServices.SetAchievement(Data.achievement.under_30, true);
 		}
     }
 
@@ -825,19 +825,19 @@ public class GE_GameSettings  {
 		MGLocalStorage.setInt("numCoins", current);
 
 		if (totalCoinsAllTime >= 100000) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.coin_tot_100000, true);
+			MGGameServices.SetAchievement(Data.achievement.coin_tot_100000, true);
 		}
 		
 		if (totalCoinsAllTime >= 50000) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.coin_tot_50000, true);
+			MGGameServices.SetAchievement(Data.achievement.coin_tot_50000, true);
 		}
 		
 		if (totalCoinsAllTime >= 10000) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.coin_tot_10000, true);
+			MGGameServices.SetAchievement(Data.achievement.coin_tot_10000, true);
 		}
 		
 		if (totalCoinsAllTime >= 1000) {
-			MGGameServices.SetAchievement((DAchievement)Data.achievement.coin_tot_1000, true);
+			MGGameServices.SetAchievement(Data.achievement.coin_tot_1000, true);
 		}
     }
 
@@ -946,13 +946,13 @@ public class GE_GameSettings  {
 	
 	public static int GetDaysSinceLastPlayed()
 	{
-		// Despite the variable names, both values are whole hours, and days come from dividing by
+		// Both values are whole hours, and days come from dividing by
 		// 24. For example, an anchor 50 hours ago with a checkin 3 hours ago gives 2. A checkin 24
 		// or more hours ago gives 0.
-		int daysSinceFirstPlayed = (int) Math.Floor ( timeSinceDailyRewardsAnchorPoint.TotalHours );
-		int daysSinceLastPlay = (int) Math.Floor ( timeSinceDailyLastRewardsCheckin.TotalHours );
+		int hoursSinceAnchor = (int) Math.Floor ( timeSinceDailyRewardsAnchorPoint.TotalHours );
+		int hoursSinceCheckin = (int) Math.Floor ( timeSinceDailyLastRewardsCheckin.TotalHours );
 
-		int daysSincePlayed = daysSinceLastPlay < 24 ? daysSinceFirstPlayed / 24 : 0;
+		int daysSincePlayed = hoursSinceCheckin < 24 ? hoursSinceAnchor / 24 : 0;
         Debug.LogWarning( "daily reward days: " + daysSincePlayed + ", since anchor: " + timeSinceDailyRewardsAnchorPoint.ToString() + ", since checkin: " + timeSinceDailyLastRewardsCheckin.ToString() );
 		return daysSincePlayed;
 	}

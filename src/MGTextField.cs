@@ -374,13 +374,13 @@ public class MGTextField : MGBaseObject
 		
 		for(int i = 0; i < inString.Length; i++)
 		{
-			string mh = inString[i].ToString();
+			string charString = inString[i].ToString();
 			
 			lastKeyCode = keyCodeCurrent;
 			
-			keyCodeCurrent = Char.ConvertToUtf32(mh, 0);
+			keyCodeCurrent = Char.ConvertToUtf32(charString, 0);
 			
-			if(mh == "\n"){
+			if(charString == "\n"){
 				// A newline or space at index 0 is skipped entirely, so a leading break or indent
 				// is never drawn.
 				if(i != 0)
@@ -397,7 +397,7 @@ public class MGTextField : MGBaseObject
 				}
 				continue;
 			}
-			else if(mh == " "){
+			else if(charString == " "){
 				//kludge to handle whitespace
 				if(i != 0)
 				{
@@ -468,11 +468,11 @@ public class MGTextField : MGBaseObject
 					//start a new line and reset the buffer
 					currentLine.vIndexEnd -= 4*charsThisLine; //finish of
 					currentLine.lineString = currentLine.lineString.Substring(0,currentLine.lineString.Length-charsThisLine);
-					foreach(MGBitmapFontCharacter mbc3 in charsOnEnd)
+					foreach(MGBitmapFontCharacter movedChar in charsOnEnd)
 					{
 						//strip the width off the length
-						currentLine.lineWidth-=mbc3.w+2;
-						currentLine.lineChars.Remove(mbc3);
+						currentLine.lineWidth-=movedChar.w+2;
+						currentLine.lineChars.Remove(movedChar);
 					}			
 					
 					currentLine = new TFLine();
@@ -486,9 +486,9 @@ public class MGTextField : MGBaseObject
 					//move them along to this next line (they're at the head of the line we're about to start shortly)
 					currentLine.lineVertices.AddRange(newVertsList);
 					currentLine.lineChars.AddRange(charsOnEnd);
-					foreach(MGBitmapFontCharacter mbc2 in charsOnEnd)
+					foreach(MGBitmapFontCharacter movedChar in charsOnEnd)
 					{
-						currentLine.lineString += Char.ConvertFromUtf32(mbc2.keyCode).ToString();
+						currentLine.lineString += Char.ConvertFromUtf32(movedChar.keyCode).ToString();
 					}
 				}	
 				
@@ -536,7 +536,7 @@ public class MGTextField : MGBaseObject
 				currentLine.lineHeight = _lineHeight;
 				currentLine.vIndexEnd = vertexAdd;
 			}else{
-				Debug.Log(new object[]{"No font character exists: " + mh});
+				Debug.Log(new object[]{"No font character exists: " + charString});
 			}
 		}
 		
