@@ -277,9 +277,10 @@ public class CoreTests
 		Assert.Equal(GE_GameSettings.baseCarCost + GE_GameSettings.carCostIncrease, GE_GameSettings.carCost);    // the first car only: the count is the caller's
 		GE_GameSettings.numCarsOwned = 3;
 		Assert.Equal(280, GE_GameSettings.carCost);
+		bool ownedBefore = GE_GameSettings.isCarOwned("ShockMansionWats");     // the start's random first car may be it
 		Assert.Equal("ShockMansionWats", GE_GameSettings.TryUnlockCar("shockin"));
 		Assert.Null(GE_GameSettings.TryUnlockCar("nothing") ?? GE_GameSettings.TryUnlockCar(null));
-		Assert.False(GE_GameSettings.isCarOwned("ShockMansionWats"));     // finding it unlocks nothing
+		Assert.Equal(ownedBefore, GE_GameSettings.isCarOwned("ShockMansionWats"));     // finding it unlocks nothing
 		Assert.False(GE_GameSettings.specialCarUnlocked("hasHitSnowman") || GE_GameSettings.hasHitSnowman);
 		GE_GameSettings.hasHitSnowman = true;
 		Assert.True(GE_GameSettings.specialCarUnlocked("hasHitSnowman") && GE_GameSettings.hasHitSnowman);
