@@ -72,7 +72,7 @@ public class MGSliderBar:MGBaseObject
 			this._valNormal = value - this.min > 0.0f ? (value - this.min) / (this.max - this.min) : 0.0f;
 			if (this.sliderHandle != null)
 				this.sliderHandle.x = (float) (-(double) this.sliderBase.w2 + (double) this._valNormal * ((double) this.sliderBase.w - (double) this.sliderHandle.w) + (double) this.sliderHandle.w2);
-			if (!(this.sliderLabel != null))
+			if (this.sliderLabel == null)
 				return;
 			this.sliderLabel.setString(this.labelString + ": " + this.getValDisplay(val));
 		}
